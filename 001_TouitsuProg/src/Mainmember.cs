@@ -1,0 +1,825 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using GdiPrt;
+
+namespace TouitsuProg
+{
+	public partial class Main : TouitsuProg.BaseForm
+	{
+		private System.ComponentModel.IContainer components = null;
+		/// <summary>
+		/// Number of line-item rows shown per page; paging, array sizing and row creation all
+		/// derive from it.
+		/// </summary>
+		private int ShohinGyo = 5;
+		/// <summary>
+		/// Vertical pixel spacing between stacked line-item rows.
+		/// </summary>
+		private int ShohinGyoShift = 28;
+		private int denpyotype = 4;
+		private string seihinno = "STI04210";
+		private string kirikaeno = "632A7";
+		private GdiPrt.StiGdiPrt pfn = new GdiPrt.StiGdiPrt();
+		private string sample = "YES";
+		private string key1 = "";
+		private string key2 = "";
+		private string RunMode = "SCREEN";
+		private int printfunction = 0;
+		private int arraypages = 100;
+		private int arraylines = 0;
+		private int arraynumber = 0;
+		private string strCurrentKanriNo = "";
+		private int intCurrentArrayNo = 0;
+		private int trycount = 0;
+		private void Main_Load(object sender, EventArgs e)
+		{
+			readIniFile();
+		}
+		private void EnterKeyDown(object sender, PreviewKeyDownEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return)
+				SendKeys.Send("{TAB}");
+		}
+		private void F1TextBox_DoubleClick(object sender, EventArgs e)
+		{
+			int denpyoNo = 0;
+			int shaMiseCode = 0;
+			int bunrui = 0;
+			int denpyoKubun = 0;
+			if (DenpyoNoTextBox.Text.Trim().Length > 0)
+			{
+				if (!int.TryParse(DenpyoNoTextBox.Text, out denpyoNo))
+				{
+					MessageBox.Show("伝票番号が正しくありません");
+					return;
+				}
+			}
+			if (ShaMiseCodeTextBox.Text.Trim().Length > 0)
+			{
+				if (!int.TryParse(ShaMiseCodeTextBox.Text, out shaMiseCode))
+				{
+					MessageBox.Show("社店コードが正しくありません");
+					return;
+				}
+			}
+			if (BunruiTextBox.Text.Trim().Length > 0)
+			{
+				if (!int.TryParse(BunruiTextBox.Text, out bunrui))
+				{
+					MessageBox.Show("分類コードが正しくありません");
+					return;
+				}
+			}
+			if (DenpyoKubunTextBox.Text.Trim().Length > 0)
+			{
+				if (!int.TryParse(DenpyoKubunTextBox.Text, out denpyoKubun))
+				{
+					MessageBox.Show("伝票区分が正しくありません");
+					return;
+				}
+			}
+			// Blank fields count as 0 and any non-integer aborts with F1 unchanged: 1234 + 56 + 7
+			// + 1 gives 1298.
+			F1TextBox.Text = (denpyoNo + shaMiseCode + bunrui + denpyoKubun).ToString();
+		}
+		private void InitScreen()
+		{
+			this.timer1.Tick += new EventHandler(this.timer1_Tick);
+			// Row 0 is the designer-placed ChumonMeisai; rows 1 to ShohinGyo - 1 are created here
+			// and stacked below it.
+			this.ChumonMeisais = new W5101ChumonMeisai[this.ShohinGyo];
+			this.ChumonMeisais[0] = this.ChumonMeisai;
+			this.ChumonMeisais[0].setchumon(this);
+			this.ChumonMeisais[0].SuryoTextBox.TextChanged += new EventHandler(this.SuryoChanged);
+			this.ChumonMeisais[0].TeiseigoSuryoTextBox.TextChanged += new EventHandler(this.SuryoChanged);
+			this.ChumonMeisais[0].GentankaTextBox.TextChanged += new EventHandler(this.GentankaChanged);
+			this.ChumonMeisais[0].UritankaTextBox.TextChanged += new EventHandler(this.UritankaChanged);
+			this.ChumonMeisais[0].GenkakingakuTextBox.TextChanged += new EventHandler(this.AutomaticCalculation);
+			this.ChumonMeisais[0].BikoBaikakingakuTextBox.TextChanged += new EventHandler(this.AutomaticCalculation);
+			this.ChumonMeisais[0].ClearButton.Click += new EventHandler(this.ClearButtonClicked);
+			this.ChumonMeisais[0].SentakuButton.Click += new EventHandler(this.sentaku);
+			int num = this.ShohinGyoShift;
+			int num2 = num;
+			for (int i = 1; i < this.ShohinGyo; i++)
+			{
+				this.ChumonMeisais[i] = new W5101ChumonMeisai(i);
+				// Row i sits ShohinGyoShift × i pixels below row 0, so row 3 is 84 pixels lower.
+				this.ChumonMeisais[i].Location = new Point(this.ChumonMeisai.Location.X, this.ChumonMeisai.Location.Y + num2);
+				this.tabPage1.Controls.Add(this.ChumonMeisais[i]);
+				this.ChumonMeisais[i].setchumon(this);
+				// Consecutive tab indexes make Tab, and Enter through EnterKeyDown, walk the rows
+				// in order.
+				this.ChumonMeisais[i].TabIndex = this.ChumonMeisais[0].TabIndex + i;
+				this.ChumonMeisais[i].SuryoTextBox.TextChanged += new EventHandler(this.SuryoChanged);
+				this.ChumonMeisais[i].TeiseigoSuryoTextBox.TextChanged += new EventHandler(this.SuryoChanged);
+				this.ChumonMeisais[i].GentankaTextBox.TextChanged += new EventHandler(this.GentankaChanged);
+				this.ChumonMeisais[i].UritankaTextBox.TextChanged += new EventHandler(this.UritankaChanged);
+				this.ChumonMeisais[i].GenkakingakuTextBox.TextChanged += new EventHandler(this.AutomaticCalculation);
+				this.ChumonMeisais[i].BikoBaikakingakuTextBox.TextChanged += new EventHandler(this.AutomaticCalculation);
+				this.ChumonMeisais[i].ClearButton.Click += new EventHandler(this.ClearButtonClicked);
+				this.ChumonMeisais[i].SentakuButton.Click += new EventHandler(this.sentaku);
+				num2 += num;
+			}
+			// Only tab-stop controls get the Enter handler, so Enter moves on exactly as Tab
+			// would.
+			for (int i = 0; i < this.HeaderPanel.Controls.Count; i++)
+			{
+				if (this.HeaderPanel.Controls[i].TabStop)
+					this.HeaderPanel.Controls[i].PreviewKeyDown += new PreviewKeyDownEventHandler(this.EnterKeyDown);
+			}
+			for (int i = 0; i < this.ShohinGyo; i++)
+			{
+				for (int i2 = 0; i2 < this.ChumonMeisais[i].Controls.Count; i2++)
+				{
+					if (this.ChumonMeisais[i].Controls[i2].TabStop)
+						this.ChumonMeisais[i].Controls[i2].PreviewKeyDown += new PreviewKeyDownEventHandler(this.EnterKeyDown);
+				}
+			}
+			for (int i = 0; i < this.FooterPanel.Controls.Count; i++)
+			{
+				if (this.FooterPanel.Controls[i].TabStop)
+					this.FooterPanel.Controls[i].PreviewKeyDown += new PreviewKeyDownEventHandler(this.EnterKeyDown);
+			}
+			this.InViewTopPosition = this.InputListView.Top;
+			this.InViewHeight = this.InputListView.Height;
+			this.OutViewTopPosition = this.OutputListView.Top;
+			this.OutViewHeight = this.OutputListView.Height;
+			// With the master option on, both list files are rewritten from SaveListView, each
+			// starting with the current header line.
+			if (this.MasterYesRadioButton.Checked)
+			{
+				this.HeaderAutoRadioButton.Checked = true;
+				StreamWriter streamWriter = null;
+				streamWriter = new StreamWriter(TouitsuProg.BaseForm.dataDir + "\\" + TouitsuProg.BaseForm.HEADER_ICHIRAN_FILE, false, Encoding.Default);
+				streamWriter.WriteLine(TouitsuProg.BaseForm.head);
+				for (int i = 0; i < this.SaveListView.Items.Count; i++)
+					streamWriter.WriteLine(this.SaveListView.Items[i].SubItems[0].Text);
+				streamWriter.Close();
+				this.MeisaiAutoRadioButton.Checked = true;
+				streamWriter = new StreamWriter(TouitsuProg.BaseForm.dataDir + "\\" + TouitsuProg.BaseForm.MEISAI_ICHIRAN_FILE, false, Encoding.Default);
+				streamWriter.WriteLine(TouitsuProg.BaseForm.head);
+				for (int i = 0; i < this.SaveListView.Items.Count; i++)
+					streamWriter.WriteLine(this.SaveListView.Items[i].SubItems[0].Text);
+				streamWriter.Close();
+			}
+			else
+				this.HeaderAutoRadioButton.Checked = true;
+		}
+		public void sentaku(object sender, EventArgs e)
+		{
+			W1003Ichiran w1003Ichiran = new W1003Ichiran();
+			w1003Ichiran.Tag = "M," + TouitsuProg.BaseForm.dataDir + "\\" + TouitsuProg.BaseForm.MEISAI_ICHIRAN_FILE;
+			string text = "";
+			w1003Ichiran.ShowDialog();
+			text = (string) w1003Ichiran.Tag;
+			// A null or empty Tag means nothing was chosen; the row is left untouched.
+			if (text == null || text.Length == 0)
+				return;
+			// Tag carries "M,<list path>" into the dialog and the chosen CSV line back out. Field
+			// 0 is skipped and fields 1–13 fill the row, so a line with fewer than 14 fields
+			// throws here.
+			string[] array = text.Split(new char[] {
+				','
+			});
+			((Button) sender).Parent.Controls["ShohinNameTextBox"].Text = array[1];
+			((Button) sender).Parent.Controls["ShohinCodeTextBox"].Text = array[2];
+			((Button) sender).Parent.Controls["IrisuTextBox"].Text = array[3];
+			((Button) sender).Parent.Controls["CaseTextBox"].Text = array[4];
+			((Button) sender).Parent.Controls["TaniTextBox"].Text = array[5];
+			((Button) sender).Parent.Controls["SuryoTextBox"].Text = array[6];
+			((Button) sender).Parent.Controls["TeiseigoSuryoTextBox"].Text = array[7];
+			((Button) sender).Parent.Controls["HikiaiTextBox"].Text = array[8];
+			((Button) sender).Parent.Controls["KubunTextBox"].Text = array[9];
+			((Button) sender).Parent.Controls["GentankaTextBox"].Text = array[10];
+			((Button) sender).Parent.Controls["GenkakingakuTextBox"].Text = array[11];
+			((Button) sender).Parent.Controls["UritankaTextBox"].Text = array[12];
+			((Button) sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = array[13];
+			((Button) sender).Parent.Controls["SuryoTextBox"].Focus();
+		}
+		private void ClearButtonClicked(object sender, EventArgs e)
+		{
+			((Button) sender).Parent.Controls["ShohinNameTextBox"].Text = "";
+			((Button) sender).Parent.Controls["ShohinCodeTextBox"].Text = "";
+			((Button) sender).Parent.Controls["IrisuTextBox"].Text = "";
+			((Button) sender).Parent.Controls["CaseTextBox"].Text = "";
+			((Button) sender).Parent.Controls["TaniTextBox"].Text = "";
+			((Button) sender).Parent.Controls["SuryoTextBox"].Text = "";
+			((Button) sender).Parent.Controls["TeiseigoSuryoTextBox"].Text = "";
+			((Button) sender).Parent.Controls["HikiaiTextBox"].Text = "";
+			((Button) sender).Parent.Controls["KubunTextBox"].Text = "";
+			((Button) sender).Parent.Controls["GentankaTextBox"].Text = "";
+			((Button) sender).Parent.Controls["GenkakingakuTextBox"].Text = "";
+			((Button) sender).Parent.Controls["UritankaTextBox"].Text = "";
+			((Button) sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = "";
+		}
+		/// <summary>
+		/// Checks a value against the limits for one slip type and field name ("単価", "数量", "金額",
+		/// "合計"). The upper bound is allowed and the lower bound is rejected: for type 0, a
+		/// quantity of 100000 passes and -100000 fails. An unlisted type or field name always
+		/// passes.
+		/// </summary>
+		private bool checkValueLimit(int typ, string koumoku, double value)
+		{
+			string typ2;
+			if (typ == 6)
+			{
+				typ2 = koumoku;
+				if (typ2 != null)
+				{
+					if (typ2 == "単価")
+					{
+						if (value > 100000000.0 || value <= -100000000.0)
+							return false;
+					}
+					else
+					{
+						if (typ2 == "数量")
+						{
+							if (value > 1000000.0 || value <= -1000000.0)
+								return false;
+						}
+						else
+						{
+							if (typ2 == "金額")
+							{
+								if (value > 1000000000.0 || value <= -1000000000.0)
+									return false;
+							}
+							else
+							{
+								if (typ2 == "合計")
+								{
+									if (value > 1000000000.0 || value <= -1000000000.0)
+										return false;
+								}
+							}
+						}
+					}
+				}
+			}
+			if (typ == 0 || typ == 2 || typ == 3)
+			{
+				typ2 = koumoku;
+				if (typ2 != null)
+				{
+					if (typ2 == "単価")
+					{
+						if (value > 1000000.0 || value <= -1000000.0)
+							return false;
+					}
+					else
+					{
+						if (typ2 == "数量")
+						{
+							if (value > 100000.0 || value <= -100000.0)
+								return false;
+						}
+						else
+						{
+							if (typ2 == "金額")
+							{
+								if (value > 1000000000.0 || value <= -1000000000.0)
+									return false;
+							}
+							else
+							{
+								if (typ2 == "合計")
+								{
+									if (value > 1000000000.0 || value <= -1000000000.0)
+										return false;
+								}
+							}
+						}
+					}
+				}
+			}
+			if (typ == 4)
+			{
+				typ2 = koumoku;
+				if (typ2 != null)
+				{
+					if (typ2 == "単価")
+					{
+						if (value > 10000000.0 || value <= -1000000.0)
+							return false;
+					}
+					else
+					{
+						if (typ2 == "数量")
+						{
+							if (value > 100000.0 || value <= -100000.0)
+								return false;
+						}
+						else
+						{
+							if (typ2 == "金額")
+							{
+								if (value > 1000000000.0 || value <= -1000000000.0)
+									return false;
+							}
+							else
+							{
+								if (typ2 == "合計")
+								{
+									if (value > 1000000000.0 || value <= -1000000000.0)
+										return false;
+								}
+							}
+						}
+					}
+				}
+			}
+			if (typ == 5)
+			{
+				typ2 = koumoku;
+				if (typ2 != null)
+				{
+					if (typ2 == "単価")
+					{
+						if (value > 10000000.0 || value <= -10000000.0)
+							return false;
+					}
+					else
+					{
+						if (typ2 == "数量")
+						{
+							if (value > 100000.0 || value <= -100000.0)
+								return false;
+						}
+						else
+						{
+							if (typ2 == "金額")
+							{
+								if (value > 10000000.0 || value <= -10000000.0)
+									return false;
+							}
+							else
+							{
+								if (typ2 == "合計")
+								{
+									if (value > 100000000.0 || value <= -100000000.0)
+										return false;
+								}
+							}
+						}
+					}
+				}
+			}
+			return true;
+		}
+		private void KingakuCalculation(object sender, EventArgs e)
+		{
+			string suryo = "";
+			// Skip recalculation while any of the four inputs holds only "-", "+" or ".", so a
+			// number still being typed is never parsed.
+			if (((TextBox)sender).Parent.Controls["TeiseigoSuryoTextBox"].Text == "-" || ((TextBox)sender).Parent.Controls["TeiseigoSuryoTextBox"].Text == "+" || ((TextBox)sender).Parent.Controls["TeiseigoSuryoTextBox"].Text == ".")
+			{
+			}
+			else
+			{
+				if (((TextBox)sender).Parent.Controls["SuryoTextBox"].Text == "-" || ((TextBox)sender).Parent.Controls["SuryoTextBox"].Text == "+" || ((TextBox)sender).Parent.Controls["SuryoTextBox"].Text == ".")
+				{
+				}
+				else
+				{
+					if (((TextBox)sender).Parent.Controls["GentankaTextBox"].Text == "-" || ((TextBox)sender).Parent.Controls["GentankaTextBox"].Text == "+" || ((TextBox)sender).Parent.Controls["GentankaTextBox"].Text == ".")
+					{
+					}
+					else
+					{
+						if (((TextBox)sender).Parent.Controls["UritankaTextBox"].Text == "-" || ((TextBox)sender).Parent.Controls["UritankaTextBox"].Text == "+" || ((TextBox)sender).Parent.Controls["UritankaTextBox"].Text == ".")
+						{
+						}
+						else
+						{
+							// The corrected quantity, when present, takes precedence over the
+							// ordered quantity for both amounts.
+							if (((TextBox)sender).Parent.Controls["TeiseigoSuryoTextBox"].Text != "")
+							{
+								suryo = ((TextBox)sender).Parent.Controls["TeiseigoSuryoTextBox"].Text;
+							}
+							else
+							{
+								// With both quantities blank, both amounts are cleared rather than
+								// left stale.
+								if (((TextBox)sender).Parent.Controls["SuryoTextBox"].Text == "")
+								{
+									((TextBox)sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = "";
+									((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = "";
+									return;
+								}
+								suryo = ((TextBox)sender).Parent.Controls["SuryoTextBox"].Text;
+							}
+							if (!this.isNumeric(suryo))
+							{
+								MessageBox.Show("数量が数字でありません。");
+							}
+							else
+							{
+								if (!this.checkValueLimit(this.denpyotype, "数量", double.Parse(suryo)))
+								{
+									MessageBox.Show("数量の値が許容範囲外です。自動計算を中止します。");
+								}
+								else
+								{
+									string text = "";
+									double num = 0.0;
+									if (((TextBox)sender).Parent.Controls["GentankaTextBox"].Text == "")
+									{
+										((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = "";
+									}
+									else
+									{
+										text = ((TextBox)sender).Parent.Controls["GentankaTextBox"].Text;
+										if (!this.isNumeric(text))
+										{
+											MessageBox.Show("単価が数字でありません。");
+											// A failure on the cost side returns before the
+											// selling side runs, so the selling amount keeps its
+											// previous value.
+											return;
+										}
+										if (!this.checkValueLimit(this.denpyotype, "単価", double.Parse(text)))
+										{
+											MessageBox.Show("単価の値が許容範囲外です。自動計算を中止します。");
+											return;
+										}
+										num = double.Parse(text) * double.Parse(suryo);
+										if (!this.checkValueLimit(this.denpyotype, "金額", num))
+										{
+											MessageBox.Show("金額の値が許容範囲外です。自動計算を中止します。");
+											return;
+										}
+										double num2 = 0.0;
+										// Rounding to 8 places first strips binary noise before
+										// floor or ceiling. With mode "1", 1.15 × 100 gives
+										// 114.99999999999999 and would floor to 114; after this
+										// step it floors to 115.
+										num = Math.Round(num, 8, MidpointRounding.AwayFromZero);
+										// Mode "1" floors, "2" takes the ceiling and "3" rounds
+										// half away from zero. For 12.5 that gives 12, 13 and 13;
+										// for -12.5 it gives -13, -12 and -13. Any other setting
+										// leaves num2 at 0, so the amount shows "0".
+										switch (TouitsuProg.BaseForm.round)
+										{
+											case "1":
+												num2 = Math.Floor(num);
+												break;
+											case "2":
+												num2 = Math.Ceiling(num);
+												break;
+											case "3":
+												num2 = Math.Round(num, 0, MidpointRounding.AwayFromZero);
+												break;
+										}
+										((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = num2.ToString();
+									}
+									if (((TextBox)sender).Parent.Controls["UritankaTextBox"].Text == "")
+									{
+										((TextBox)sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = "";
+									}
+									else
+									{
+										text = ((TextBox)sender).Parent.Controls["UritankaTextBox"].Text;
+										if (!this.isNumeric(text))
+										{
+											MessageBox.Show("単価が数字でありません。");
+										}
+										else
+										{
+											if (!this.checkValueLimit(this.denpyotype, "単価", double.Parse(text)))
+											{
+												MessageBox.Show("単価の値が許容範囲外です。自動計算を中止します。");
+											}
+											else
+											{
+												num = double.Parse(text) * double.Parse(suryo);
+												if (!this.checkValueLimit(this.denpyotype, "金額", num))
+												{
+													MessageBox.Show("金額の値が許容範囲外です。自動計算を中止します。");
+												}
+												else
+												{
+													double num2 = 0.0;
+													num = Math.Round(num, 8, MidpointRounding.AwayFromZero);
+													switch (TouitsuProg.BaseForm.round)
+													{
+														case "1":
+															num2 = Math.Floor(num);
+															break;
+														case "2":
+															num2 = Math.Ceiling(num);
+															break;
+														case "3":
+															num2 = Math.Round(num, 0, MidpointRounding.AwayFromZero);
+															break;
+													}
+													((TextBox)sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = num2.ToString();
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		private void UritankaChanged(object sender, EventArgs e)
+		{
+			this.KingakuCalculation(sender, e);
+		}
+		private void GentankaChanged(object sender, EventArgs e)
+		{
+			this.KingakuCalculation(sender, e);
+		}
+		private void SuryoChanged(object sender, EventArgs e)
+		{
+			this.KingakuCalculation(sender, e);
+		}
+		private void DataSaveButton_Click(object sender, EventArgs e)
+		{
+			if (!Directory.Exists(TouitsuProg.BaseForm.dataDir))
+			{
+				MessageBox.Show("データ保管フォルダーが存在しません。", "エラー");
+				return;
+			}
+			SaveFileDialog saveFileDialog = new SaveFileDialog();
+			saveFileDialog.Filter = "CSV (カンマ区切り) (*.csv)|*.csv";
+			saveFileDialog.Title = "ファイルを保存";
+			// The default file name joins the company name, the store name and a timestamp.
+			string str = DateTime.Now.ToString("yyyyMMddhhmmss");
+			string fileName = string.Concat(new string[] {
+				TouitsuProg.BaseForm.dataDir,
+				"\\",
+				this.ShameiTextBox.Text,
+				this.TenmeiTextBox.Text,
+				str,
+				".csv"
+			});
+			saveFileDialog.FileName = fileName;
+			if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != "")
+			{
+				// Names containing either list file name or "蓄積" are refused, so a slip cannot
+				// overwrite the control files.
+				if (saveFileDialog.FileName.Contains(TouitsuProg.BaseForm.HEADER_ICHIRAN_FILE) || saveFileDialog.FileName.Contains(TouitsuProg.BaseForm.MEISAI_ICHIRAN_FILE) || saveFileDialog.FileName.Contains("蓄積"))
+				{
+					MessageBox.Show("制御用データ名なので指定できません。", "エラー");
+					return;
+				}
+				// The visible page is copied into the array before writing; if that copy fails,
+				// nothing is saved.
+				if (!this.setScreenDataToArray(this.intCurrentArrayNo))
+					return;
+				if (this.WriteArrayDataToFile(saveFileDialog.FileName, "DATA"))
+					MessageBox.Show("保存しました。", "完了");
+			}
+		}
+		private void HeaderClear()
+		{
+			this.ShameiTextBox.Text = "";
+			this.TenmeiTextBox.Text = "";
+			this.ShaMiseCodeTextBox.Text = "";
+			this.BunruiTextBox.Text = "";
+			this.DenpyoKubunTextBox.Text = "";
+			this.DenpyoNoTextBox.Text = "";
+			this.TorihikisakiCodeTextBox.Text = "";
+			this.TorihikisakiMei1TextBox.Text = "";
+			this.TorihikisakiMei2TextBox.Text = "";
+			this.NenTextBox.Text = "";
+			this.TukiTextBox.Text = "";
+			this.DayTextBox.Text = "";
+			this.NouhinNenTextBox.Text = "";
+			this.NouhinTukiTextBox.Text = "";
+			this.NouhinDayTextBox.Text = "";
+			this.BinTextBox.Text = "";
+			this.D1TextBox.Text = "";
+			this.D2TextBox.Text = "";
+			this.E1TextBox.Text = "";
+			this.E2TextBox.Text = "";
+			this.F1TextBox.Text = "";
+			this.G2TextBox.Text = "";
+			this.G1TextBox.Text = "";
+			this.H1TextBox.Text = "";
+			this.L1TextBox.Text = "";
+			this.SuryoGoukeiTextBox.Text = "";
+			this.TeiseigoSuryoGoukeiTextBox.Text = "";
+			this.GenkakingakuGoukeiTextBox.Text = "";
+			this.BaikakingakuGoukeiTextBox.Text = "";
+			this.TeiseigoGenkakingakuGoukeiTextBox.Text = "";
+			this.TeiseigoBaikakingakuGoukeiTextBox.Text = "";
+			this.BikoTextBox.Text = "";
+			this.TeiseiYesTextBox.Text = "";
+			this.TeiseiNoTextBox.Text = "";
+			this.JitsuNouhinNenTextBox.Text = "";
+			this.JitsuNouhinTukiTextBox.Text = "";
+			this.JitsuNouhinDayTextBox.Text = "";
+		}
+		private void AllClear()
+		{
+			for (int i = 0; i < this.ShohinGyo; i++)
+			{
+				this.ChumonMeisais[i].ShohinNameTextBox.Text = "";
+				this.ChumonMeisais[i].ShohinCodeTextBox.Text = "";
+				this.ChumonMeisais[i].IrisuTextBox.Text = "";
+				this.ChumonMeisais[i].CaseTextBox.Text = "";
+				this.ChumonMeisais[i].TaniTextBox.Text = "";
+				this.ChumonMeisais[i].SuryoTextBox.Text = "";
+				this.ChumonMeisais[i].TeiseigoSuryoTextBox.Text = "";
+				this.ChumonMeisais[i].HikiaiTextBox.Text = "";
+				this.ChumonMeisais[i].KubunTextBox.Text = "";
+				this.ChumonMeisais[i].GentankaTextBox.Text = "";
+				this.ChumonMeisais[i].GenkakingakuTextBox.Text = "";
+				this.ChumonMeisais[i].UritankaTextBox.Text = "";
+				this.ChumonMeisais[i].BikoBaikakingakuTextBox.Text = "";
+			}
+			this.HeaderClear();
+			// In sample mode the marker text is put back after the clear, so a cleared slip still
+			// carries it.
+			if (this.sample == "YES")
+				this.D2TextBox.Text = TouitsuProg.BaseForm.SAMPLEMOJI;
+		}
+		private void DataReadingButton_Click(object sender, EventArgs e)
+		{
+			if (!Directory.Exists(TouitsuProg.BaseForm.dataDir))
+			{
+				MessageBox.Show("データ保管フォルダーが存在しません。", "エラー");
+				return;
+			}
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.InitialDirectory = TouitsuProg.BaseForm.dataDir;
+			openFileDialog.Filter = "CSVファイル|*.csv";
+			DialogResult dialogResult = openFileDialog.ShowDialog();
+			if (dialogResult == DialogResult.OK && openFileDialog.FileName.Length > 0)
+			{
+				if (openFileDialog.FileName.Contains(TouitsuProg.BaseForm.HEADER_ICHIRAN_FILE) || openFileDialog.FileName.Contains(TouitsuProg.BaseForm.MEISAI_ICHIRAN_FILE) || openFileDialog.FileName.Contains("蓄積"))
+				{
+					MessageBox.Show("制御用データ名なので指定できません。", "エラー");
+					return;
+				}
+				// Clearing first keeps fields from the previous slip from surviving where the
+				// loaded file has no value.
+				this.AllClear();
+				this.Cursor = Cursors.WaitCursor;
+				string filename = openFileDialog.FileName;
+				this.MoveToPrevButton.Visible = false;
+				this.readFileDataToArray(filename);
+				this.setArrayDataToScreen(this.intCurrentArrayNo);
+				// Rows are paged ShohinGyo at a time, so array index 12 shows as page 12 / 5 + 1 =
+				// 3.
+				int value = this.intCurrentArrayNo / this.ShohinGyo + 1;
+				this.PageNumberTextBox.Text = value.ToString();
+				this.Cursor = Cursors.Default;
+			}
+			else if (openFileDialog.FileName == "")
+				MessageBox.Show("ファイルが指定されませんでした。");
+			// A file dialog can change the process's current directory; this puts it back to the
+			// startup directory that later relative paths rely on.
+			Directory.SetCurrentDirectory(TouitsuProg.BaseForm.curDir);
+		}
+		/// <summary>
+		/// Appends every line of adddata to chikuseki, writing the header line first only when
+		/// chikuseki does not exist yet. Copying stops at the first empty line, so anything after a
+		/// blank line is not carried over.
+		/// </summary>
+		private void masterchikuseki(string chikuseki, string adddata)
+		{
+			StreamReader streamReader = new StreamReader(adddata, Encoding.Default);
+			string text = "";
+
+			if (!File.Exists(chikuseki))
+			{
+				File.AppendAllText(chikuseki, TouitsuProg.BaseForm.head + Environment.NewLine, Encoding.Default);
+			}
+			
+			text = streamReader.ReadLine();
+			while (text != "" && text != null)
+			{
+				File.AppendAllText(chikuseki, text + Environment.NewLine, Encoding.Default);
+				text = streamReader.ReadLine();
+
+			}
+			streamReader.Close();
+		}
+		public Main(string[] args)
+		{
+			this.InitializeComponent();
+			// The record array holds ShohinGyo rows for each of arraypages + 1 pages: 5 × 101 =
+			// 505 records.
+			this.arraylines = this.ShohinGyo * (this.arraypages + 1);
+			this.PageNumberTextBox.Text = "1";
+			this.MoveToPrevButton.Visible = false;
+			DateTime now = DateTime.Now;
+			TouitsuProg.BaseForm.kanriNo = int.Parse(now.ToString("hhmmss") + 1);
+			this.screenrecords = new TouitsuProg.BaseForm.screenrecord[this.arraylines];
+			TouitsuProg.BaseForm.curDir = Directory.GetCurrentDirectory();
+			this.readIniFile();
+			if (this.RRadioButton.Checked)
+				this.RenzokushiRadioButton.Checked = true;
+			else
+				this.TanpyoRadioButton.Checked = true;
+			this.readYoshiki(this.FormatFilenameRTextBox.Text);
+			// Outside sample mode the product-check tab is disposed, which removes it from the tab
+			// control.
+			if (this.sample == "YES")
+				this.D2TextBox.Text = TouitsuProg.BaseForm.SAMPLEMOJI;
+			else
+				this.NyuryokuTabControl.TabPages["SeihinCheckTabPage"].Dispose();
+			// The data folder is resolved only after readIniFile has loaded it, and before
+			// InitScreen, which writes files into it.
+			TouitsuProg.BaseForm.dataDir = TouitsuProg.BaseForm.dataDir.Replace("($AppPath)", TouitsuProg.BaseForm.curDir);
+			now = DateTime.Now;
+			TouitsuProg.BaseForm.time = now.ToString("yyyyMMddhhmmss");
+			TouitsuProg.BaseForm.date = now.ToString("yyyy/MM/dd");
+			TouitsuProg.BaseForm.kanriNo = 0;
+			// The header line must be chosen before InitScreen, because InitScreen writes it at
+			// the top of both list files.
+			if (this.denpyotype == 6)
+				TouitsuProg.BaseForm.head = TouitsuProg.BaseForm.CONST_HEAD2;
+			else
+				TouitsuProg.BaseForm.head = TouitsuProg.BaseForm.CONST_HEAD;
+			this.printfunction = 0;
+			this.RunMode = "SCREEN";
+			this.InitScreen();
+			// Exactly three arguments select unattended mode: args[0] is the action, args[1] the
+			// sheet style, and args[2] the data file.
+			if (args.Length != 3)
+			{
+				this.WindowState = FormWindowState.Normal;
+				this.tabPage1.Focus();
+				this.ShameiTextBox.Focus();
+				return;
+			}
+			this.RunMode = "BATCH";
+			string text = args[2];
+			if (!File.Exists(text))
+			{
+				MessageBox.Show("データファイルが存在しません。。データ：" + text);
+				return;
+			}
+			this.AllClear();
+			this.Cursor = Cursors.WaitCursor;
+			this.MoveToPrevButton.Visible = false;
+			this.readFileDataToArray(text);
+			this.setArrayDataToScreen(this.intCurrentArrayNo);
+			int value = this.intCurrentArrayNo / this.ShohinGyo + 1;
+			this.PageNumberTextBox.Text = value.ToString();
+			this.Cursor = Cursors.Default;
+			// Action "1" only loads the file and sets the sheet style. "2" prints minimized, and
+			// "3" does the same with printfunction set to 1. Sheet style "1" selects single sheets
+			// and "2" continuous forms.
+			if (args[0] == "1")
+			{
+				if (args[1] == "1")
+					this.TanpyoRadioButton.Checked = true;
+				else if (args[1] == "2")
+					this.RenzokushiRadioButton.Checked = true;
+			}
+			else if (args[0] == "2")
+			{
+				if (args[1] == "1")
+				{
+					this.TanpyoRadioButton.Checked = true;
+					this.WindowState = FormWindowState.Minimized;
+					this.ZenPrintSub();
+				}
+				else if (args[1] == "2")
+				{
+					this.RenzokushiRadioButton.Checked = true;
+					this.WindowState = FormWindowState.Minimized;
+					this.ZenPrintSub();
+				}
+				// Starts timer1, whose Tick handler InitScreen attached; it is started even when
+				// args[1] is neither "1" nor "2".
+				this.timer1.Enabled = true;
+			}
+			else if (args[0] == "3")
+			{
+				this.printfunction = 1;
+				if (args[1] == "1")
+				{
+					this.TanpyoRadioButton.Checked = true;
+					this.WindowState = FormWindowState.Minimized;
+					this.ZenPrintSub();
+				}
+				else if (args[1] == "2")
+				{
+					this.RenzokushiRadioButton.Checked = true;
+					this.WindowState = FormWindowState.Minimized;
+					this.ZenPrintSub();
+				}
+				this.timer1.Enabled = true;
+			}
+			else
+			{
+				this.WindowState = FormWindowState.Normal;
+				this.tabPage1.Focus();
+				this.ShameiTextBox.Focus();
+			}
+		}
+	}
+}
