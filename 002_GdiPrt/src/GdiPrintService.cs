@@ -3081,6 +3081,13 @@ namespace GdiPrt
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             System.Console.WriteLine("Gdi Running PrintPage handler");
+            // Mono の実プリンタでは文字が PageUnit を無視するので、ポイント単位にして 0.72 倍し、
+            // 1/100 インチの座標をプレビューと同じ位置に置く
+            if (!printDocument1.PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
             // DataExist is false when BeginPrint found no data row at all. In that case no drawing
             // takes place and printing stops at once.
             if (DataExist == false)

@@ -17,7 +17,7 @@ namespace GdiPrt
     class PrtBlockx
     {
 //-----------------クラス準備--------------------------------------------------
-        CalcLib.StiCalc scal = new CalcLib.StiCalc();
+        CalcLib.ElledorCalc scal = new CalcLib.ElledorCalc();
         PrtBarcode pbc = new PrtBarcode();
 
         PrtDraw pdw = new PrtDraw();
