@@ -27,7 +27,7 @@ namespace TouitsuProg
         /// </summary>
         /// <param name="moji">チェック項目文字列</param>
         /// <returns></returns>
-        public bool isNumeric(string moji)
+        public static bool isNumeric(string moji)
         {
             // Accepts ASCII digits with one optional leading sign and at most one '.'; a second
             // '.' fails the digit test. Full-width digits are rejected. Empty returns false, and

@@ -16,19 +16,7 @@ namespace TouitsuProg
 				intfunction = 1;
 
 			int intResult = 0;
-			// 使用する定型を変更する
-			if (RenzokushiRadioButton.Checked)
-			{
-				strFormatFile = curDir + "\\" + FormatFilenameRTextBox.Text;
-				strPrintername = printerName1ComboBox.Text;
-				strPrintPapersize = Youshisize1ComboBox.Text;
-			}
-			else
-			{
-				strFormatFile = curDir + "\\" + FormatFilenameTTextBox.Text;
-				strPrintername = printerName2ComboBox.Text;
-				strPrintPapersize = Youshisize2ComboBox.Text;
-			}
+			selectYoshiki();
 			strDataFile = curDir + "\\伝票印刷.csv";
 
 			// 印刷前に配列にデータを詰める
@@ -92,6 +80,67 @@ namespace TouitsuProg
 			System.IO.File.Delete(strDataFile);
 
 			System.Windows.Forms.MessageBox.Show("印刷を完了しました。","");
+		}
+
+		// 使用する定型を変更する
+		private void selectYoshiki()
+		{
+			if (RenzokushiRadioButton.Checked)
+			{
+				strFormatFile = curDir + "\\" + FormatFilenameRTextBox.Text;
+				strPrintername = printerName1ComboBox.Text;
+				strPrintPapersize = Youshisize1ComboBox.Text;
+			}
+			else
+			{
+				strFormatFile = curDir + "\\" + FormatFilenameTTextBox.Text;
+				strPrintername = printerName2ComboBox.Text;
+				strPrintPapersize = Youshisize2ComboBox.Text;
+			}
+		}
+
+		/// <summary>
+		/// 配列にある全伝票を印刷して蓄積する（全印刷ボタンとバッチ起動）。バッチでは完了の通知を出さない。
+		/// </summary>
+		private void ZenPrintSub()
+		{
+			int intfunction = printfunction;
+			if (denpyotype == 6) // 6:見番
+				intfunction = 1;
+			selectYoshiki();
+			strDataFile = curDir + "\\伝票印刷.csv";
+
+			// 表示中の伝票も配列に入れてから全伝票の印刷データを作る
+			if (setScreenDataToArray(intCurrentArrayNo) == false)
+				return;
+			if (WriteArrayDataToFile(strDataFile, "PRINT") == false)
+				return;
+			pfn.openSesami("GOMA");
+			int intResult = pfn.printControl(intfunction, strFormatFile, strDataFile, "", "", "", 0, strPrintername, strPrintPapersize);
+			System.IO.File.Delete(strDataFile);
+			if (intResult != 0)
+			{
+				if (pfn.getErrorMessage().Trim().Length == 0)
+					System.Windows.Forms.MessageBox.Show("印刷環境が正しくありません確認ください。","エラー");
+				else
+					System.Windows.Forms.MessageBox.Show(pfn.getErrorMessage());
+				return;
+			}
+
+			//データを蓄積する
+			if (System.IO.Directory.Exists(dataDir) == false)
+			{
+				System.Windows.Forms.MessageBox.Show("データ保管フォルダーが存在しません。","エラー");
+				return;
+			}
+			string strTarget = dataDir + "\\蓄積" + System.DateTime.Now.ToString("yyyyMM") + ".csv";
+			strDataFile = curDir + "\\蓄積.csv";
+			WriteArrayDataToFile(strDataFile, "SAVE");
+			masterchikuseki(strTarget, strDataFile);
+			System.IO.File.Delete(strDataFile);
+
+			if (RunMode != "BATCH")
+				System.Windows.Forms.MessageBox.Show("印刷を完了しました。","");
 		}
 
 		/// <summary>

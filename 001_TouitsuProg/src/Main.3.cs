@@ -1,7 +1,8 @@
-using Excel;
 using System;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace TouitsuProg
@@ -362,6 +363,68 @@ namespace TouitsuProg
                     MessageBox.Show("追加しました。");
                 }
             }
+        }
+
+        // 一覧の種類（ヘッダーか明細か）の一覧ファイル
+        private string IchiranFileName()
+        {
+            if (HeaderRadioButton.Checked || HeaderAutoRadioButton.Checked)
+                return dataDir + "\\" + HEADER_ICHIRAN_FILE;
+            return dataDir + "\\" + MEISAI_ICHIRAN_FILE;
+        }
+
+        /// <summary>
+        /// 一覧の種類を選んだら、その一覧ファイル（1行目は見出し行）を OutputListView と SaveListView に読む。
+        /// ヘッダーは20列、明細は14列。
+        /// </summary>
+        private void IchiranRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!((RadioButton)sender).Checked)
+                return;
+            string midashi = "グループ区分,社名,店名,社店コード,分類,伝票区分,取引先コード,取引先名1,取引先名2,便,,,,,,,,,,";
+            if (!(HeaderRadioButton.Checked || HeaderAutoRadioButton.Checked))
+                midashi = "グループ区分,商品名,商品コード,入数,ケース,単位,数量,訂正後数量,引合,区分,原単価,原価金額,売単価,売価金額";
+            string[] columns = midashi.Split(',');
+            OutputListView.Items.Clear();
+            OutputListView.Columns.Clear();
+            SaveListView.Items.Clear();
+            foreach (string column in columns)
+                OutputListView.Columns.Add(column, 80);
+            string fn = IchiranFileName();
+            if (!File.Exists(fn))
+                return;
+            string[] lines = File.ReadAllLines(fn, Encoding.Default);
+            for (int i = 1; i < lines.Length; i++)
+            {
+                if (lines[i].Length == 0)
+                    continue;
+                string[] cols = lines[i].Split(',');
+                ListViewItem item = OutputListView.Items.Add(cols[0]);
+                for (int j = 1; j < columns.Length; j++)
+                    item.SubItems.Add(j < cols.Length ? cols[j] : "");
+                SaveListView.Items.Add(lines[i]);
+            }
+        }
+
+        /// <summary>
+        /// SaveListView を OutputListView に合わせ（1行を CSV 1行で SubItems[0] に）、
+        /// 今の種類の一覧ファイルを InitScreen と同じ形で書く。
+        /// </summary>
+        private void MirrorsvItems()
+        {
+            SaveListView.Items.Clear();
+            foreach (ListViewItem item in OutputListView.Items)
+            {
+                string[] cols = new string[item.SubItems.Count];
+                for (int j = 0; j < cols.Length; j++)
+                    cols[j] = item.SubItems[j].Text;
+                SaveListView.Items.Add(string.Join(",", cols));
+            }
+            StreamWriter streamWriter = new StreamWriter(IchiranFileName(), false, Encoding.Default);
+            streamWriter.WriteLine(head);
+            for (int i = 0; i < SaveListView.Items.Count; i++)
+                streamWriter.WriteLine(SaveListView.Items[i].SubItems[0].Text);
+            streamWriter.Close();
         }
 
         /// <summary>

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using Rpts;
-using Smart.Utility;
 using System.Threading;
 using System.Xml.Serialization;
 
@@ -204,18 +202,6 @@ namespace TouitsuProg
         /// separate from the single ChumonMeisai field, so assigning one never updates the other.
         /// </summary>
         private W5101ChumonMeisai[] ChumonMeisais;
-        /// <summary>
-        /// time and date are held as strings, not DateTime, so their format is whatever was last
-        /// assigned. Compare or sort them as text only if that format is fixed-width.
-        /// </summary>
-        private string time;
-        private string date;
-        /// <summary>
-        /// kanriNo starts at 0 until assigned, so a stored 0 cannot be told apart from a value that
-        /// was never set.
-        /// </summary>
-        private int kanriNo;
-
         /// <summary>
         /// Follows the standard Windows Forms dispose pattern. When disposing is true the call
         /// comes from Dispose(), so managed resources may be released here; when false it comes

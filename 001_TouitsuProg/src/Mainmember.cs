@@ -22,7 +22,7 @@ namespace TouitsuProg
 		private int denpyotype = 4;
 		private string seihinno = "STI04210";
 		private string kirikaeno = "632A7";
-		private GdiPrt.StiGdiPrt pfn = new GdiPrt.StiGdiPrt();
+		private GdiPrt.GdiPrintService pfn = new GdiPrt.GdiPrintService();
 		private string sample = "YES";
 		private string key1 = "";
 		private string key2 = "";
@@ -143,10 +143,10 @@ namespace TouitsuProg
 				if (this.FooterPanel.Controls[i].TabStop)
 					this.FooterPanel.Controls[i].PreviewKeyDown += new PreviewKeyDownEventHandler(this.EnterKeyDown);
 			}
-			this.InViewTopPosition = this.InputListView.Top;
-			this.InViewHeight = this.InputListView.Height;
-			this.OutViewTopPosition = this.OutputListView.Top;
-			this.OutViewHeight = this.OutputListView.Height;
+			InViewTopPosition = this.InputListView.Top;
+			InViewHeight = this.InputListView.Height;
+			OutViewTopPosition = this.OutputListView.Top;
+			OutViewHeight = this.OutputListView.Height;
 			// With the master option on, both list files are rewritten from SaveListView, each
 			// starting with the current header line.
 			if (this.MasterYesRadioButton.Checked)
@@ -641,7 +641,7 @@ namespace TouitsuProg
 			// In sample mode the marker text is put back after the clear, so a cleared slip still
 			// carries it.
 			if (this.sample == "YES")
-				this.D2TextBox.Text = TouitsuProg.BaseForm.SAMPLEMOJI;
+				this.D2TextBox.Text = SAMPLEMOJI;
 		}
 		private void DataReadingButton_Click(object sender, EventArgs e)
 		{
@@ -715,18 +715,18 @@ namespace TouitsuProg
 			this.MoveToPrevButton.Visible = false;
 			DateTime now = DateTime.Now;
 			TouitsuProg.BaseForm.kanriNo = int.Parse(now.ToString("hhmmss") + 1);
-			this.screenrecords = new TouitsuProg.BaseForm.screenrecord[this.arraylines];
+			screenrecords = new TouitsuProg.BaseForm.screenrecord[this.arraylines];
 			TouitsuProg.BaseForm.curDir = Directory.GetCurrentDirectory();
 			this.readIniFile();
 			if (this.RRadioButton.Checked)
 				this.RenzokushiRadioButton.Checked = true;
 			else
 				this.TanpyoRadioButton.Checked = true;
-			this.readYoshiki(this.FormatFilenameRTextBox.Text);
+			this.pfn.readYoshiki(this.FormatFilenameRTextBox.Text);
 			// Outside sample mode the product-check tab is disposed, which removes it from the tab
 			// control.
 			if (this.sample == "YES")
-				this.D2TextBox.Text = TouitsuProg.BaseForm.SAMPLEMOJI;
+				this.D2TextBox.Text = SAMPLEMOJI;
 			else
 				this.NyuryokuTabControl.TabPages["SeihinCheckTabPage"].Dispose();
 			// The data folder is resolved only after readIniFile has loaded it, and before
@@ -820,6 +820,384 @@ namespace TouitsuProg
 				this.tabPage1.Focus();
 				this.ShameiTextBox.Focus();
 			}
+		}
+		/// <summary>
+		/// 起動フォルダーの設定ファイル（「項目=値」の行）を読む。
+		/// </summary>
+		private void readIniFile()
+		{
+			string[] lines = File.ReadAllLines(TouitsuProg.BaseForm.curDir + "\\TouitsuProg.ini", Encoding.Default);
+			foreach (string line in lines)
+			{
+				int pos = line.IndexOf('=');
+				if (pos < 0)
+					continue;
+				string value = line.Substring(pos + 1).Trim();
+				switch (line.Substring(0, pos).Trim())
+				{
+					case "DataDir":
+						// 再読込みでも起動フォルダーに置き換わるようにここでも置き換える
+						TouitsuProg.BaseForm.dataDir = value.Replace("($AppPath)", TouitsuProg.BaseForm.curDir);
+						break;
+					case "Round":
+						TouitsuProg.BaseForm.round = value;
+						break;
+					case "FormatFilenameR":
+						this.FormatFilenameRTextBox.Text = value;
+						break;
+					case "FormatFilenameT":
+						this.FormatFilenameTTextBox.Text = value;
+						break;
+					case "PrinterName1":
+						this.printerName1ComboBox.Text = value;
+						break;
+					case "PrinterName2":
+						this.printerName2ComboBox.Text = value;
+						break;
+					case "Youshisize1":
+						this.Youshisize1ComboBox.Text = value;
+						break;
+					case "Youshisize2":
+						this.Youshisize2ComboBox.Text = value;
+						break;
+					case "Sheet":
+						if (value == "T")
+							this.TRadioButton.Checked = true;
+						else
+							this.RRadioButton.Checked = true;
+						break;
+					case "DenpyoNoPrint":
+						if (value == "NO")
+							this.PrintNoRadioButton.Checked = true;
+						else
+							this.PrintYesRadioButton.Checked = true;
+						break;
+					case "Master":
+						if (value == "NO")
+							this.MasterNoRadioButton.Checked = true;
+						else
+							this.MasterYesRadioButton.Checked = true;
+						break;
+				}
+			}
+		}
+		/// <summary>
+		/// 制御文字が入っていれば知らせて true を返す。
+		/// </summary>
+		private bool checkControlChar(string text)
+		{
+			foreach (char c in text)
+			{
+				if (char.IsControl(c))
+				{
+					MessageBox.Show("制御文字は使用できません。【" + text + "】", "エラー");
+					return true;
+				}
+			}
+			return false;
+		}
+		// 空か、整数（seisu）・実数として読める値か
+		private bool checkArrayNumber(string value, bool seisu)
+		{
+			int iwk;
+			double dwk;
+			value = value.Trim();
+			return value.Length == 0 || (seisu ? int.TryParse(value, out iwk) : double.TryParse(value, out dwk));
+		}
+		/// <summary>
+		/// 画面の伝票（見出しと ShohinGyo 行の明細）を配列の n 番目から入れる。管理Noは伝票の順番。
+		/// 印刷データと CheckGoukeiSub が読めない値（制御文字、カンマ、数字でない金額・数量）は入れず false を返す。
+		/// </summary>
+		private bool setScreenDataToArray(int n)
+		{
+			if (n < 0 || n + this.ShohinGyo > this.arraylines)
+			{
+				MessageBox.Show("扱える伝票枚数の限界です。", "");
+				return false;
+			}
+			TouitsuProg.BaseForm.screenrecord[] recs = new TouitsuProg.BaseForm.screenrecord[this.ShohinGyo];
+			for (int i = 0; i < this.ShohinGyo; i++)
+			{
+				TouitsuProg.BaseForm.screenrecord rec = new TouitsuProg.BaseForm.screenrecord();
+				rec.DenpyoKanriNo = (n / this.ShohinGyo + 1).ToString();
+				rec.GyoNo = (i + 1).ToString();
+				rec.NyuuryokuYMD = TouitsuProg.BaseForm.date;
+				rec.Shamei = this.ShameiTextBox.Text;
+				rec.Tenmei = this.TenmeiTextBox.Text;
+				rec.ShaMiseCode = this.ShaMiseCodeTextBox.Text;
+				rec.BunruiCode = this.BunruiTextBox.Text;
+				rec.Denpyokubun = this.DenpyoKubunTextBox.Text;
+				rec.DenpyoNo = this.DenpyoNoTextBox.Text;
+				rec.TorihikisakiCode = this.TorihikisakiCodeTextBox.Text;
+				rec.TorihikisakiMei1 = this.TorihikisakiMei1TextBox.Text;
+				rec.TorihikisakiMei2 = this.TorihikisakiMei2TextBox.Text;
+				rec.Nen = this.NenTextBox.Text;
+				rec.Tuki = this.TukiTextBox.Text;
+				rec.Day = this.DayTextBox.Text;
+				rec.NouhinNen = this.NouhinNenTextBox.Text;
+				rec.NouhinTuki = this.NouhinTukiTextBox.Text;
+				rec.NouhinDay = this.NouhinDayTextBox.Text;
+				rec.Bin = this.BinTextBox.Text;
+				rec.D1 = this.D1TextBox.Text;
+				rec.D2 = this.D2TextBox.Text;
+				rec.E1 = this.E1TextBox.Text;
+				rec.E2 = this.E2TextBox.Text;
+				rec.F1 = this.F1TextBox.Text;
+				rec.G1 = this.G1TextBox.Text;
+				rec.G2 = this.G2TextBox.Text;
+				rec.H1 = this.H1TextBox.Text;
+				rec.L1 = this.L1TextBox.Text;
+				rec.SuryoGoukei = this.SuryoGoukeiTextBox.Text;
+				rec.TeiseigoSuryoGoukei = this.TeiseigoSuryoGoukeiTextBox.Text;
+				rec.GenkakingakuGoukei = this.GenkakingakuGoukeiTextBox.Text;
+				rec.BaikakingakuGoukei = this.BaikakingakuGoukeiTextBox.Text;
+				rec.TeiseigoGenkakingakuGoukei = this.TeiseigoGenkakingakuGoukeiTextBox.Text;
+				rec.TeiseigoBaikakingakuGoukei = this.TeiseigoBaikakingakuGoukeiTextBox.Text;
+				rec.Biko = this.BikoTextBox.Text;
+				rec.TeiseiYes = this.TeiseiYesTextBox.Text;
+				rec.TeiseiNo = this.TeiseiNoTextBox.Text;
+				rec.JitsuNouhinNen = this.JitsuNouhinNenTextBox.Text;
+				rec.JitsuNouhinTuki = this.JitsuNouhinTukiTextBox.Text;
+				rec.JitsuNouhinDay = this.JitsuNouhinDayTextBox.Text;
+				rec.ShohinName = this.ChumonMeisais[i].ShohinNameTextBox.Text;
+				rec.ShohinCode = this.ChumonMeisais[i].ShohinCodeTextBox.Text;
+				rec.Irisu = this.ChumonMeisais[i].IrisuTextBox.Text;
+				rec.Case = this.ChumonMeisais[i].CaseTextBox.Text;
+				rec.Tani = this.ChumonMeisais[i].TaniTextBox.Text;
+				rec.Suryo = this.ChumonMeisais[i].SuryoTextBox.Text;
+				rec.TeiseigoSuryo = this.ChumonMeisais[i].TeiseigoSuryoTextBox.Text;
+				rec.Hikiai = this.ChumonMeisais[i].HikiaiTextBox.Text;
+				rec.Kubun = this.ChumonMeisais[i].KubunTextBox.Text;
+				rec.Gentanka = this.ChumonMeisais[i].GentankaTextBox.Text;
+				rec.Genkakingaku = this.ChumonMeisais[i].GenkakingakuTextBox.Text;
+				rec.Uritanka = this.ChumonMeisais[i].UritankaTextBox.Text;
+				rec.BikoBaikakingaku = this.ChumonMeisais[i].BikoBaikakingakuTextBox.Text;
+				foreach (System.Reflection.FieldInfo fi in typeof(TouitsuProg.BaseForm.screenrecord).GetFields())
+				{
+					string value = (string) fi.GetValue(rec);
+					if (this.checkControlChar(value))
+						return false;
+					if (value.Contains(","))
+					{
+						MessageBox.Show("カンマは使用できません。【" + value + "】", "エラー");
+						return false;
+					}
+				}
+				if (!this.checkArrayNumber(rec.GenkakingakuGoukei, true) || !this.checkArrayNumber(rec.BaikakingakuGoukei, true)
+					|| !this.checkArrayNumber(rec.TeiseigoGenkakingakuGoukei, true) || !this.checkArrayNumber(rec.TeiseigoBaikakingakuGoukei, true)
+					|| !this.checkArrayNumber(rec.Genkakingaku, true) || !this.checkArrayNumber(rec.BikoBaikakingaku, true)
+					|| !this.checkArrayNumber(rec.SuryoGoukei, false) || !this.checkArrayNumber(rec.TeiseigoSuryoGoukei, false)
+					|| !this.checkArrayNumber(rec.Suryo, false) || !this.checkArrayNumber(rec.TeiseigoSuryo, false))
+				{
+					MessageBox.Show("金額は整数、数量は数字で入力してください。", "エラー");
+					return false;
+				}
+				recs[i] = rec;
+			}
+			recs.CopyTo(screenrecords, n);
+			// arraynumber は保持している全伝票を覆う
+			if (this.arraynumber < n + this.ShohinGyo)
+				this.arraynumber = n + this.ShohinGyo;
+			return true;
+		}
+		/// <summary>
+		/// 配列の n 番目からの伝票を画面に出す。伝票がなければ空の画面にして false を返す。
+		/// </summary>
+		private bool setArrayDataToScreen(int n)
+		{
+			this.AllClear();
+			this.PageNumberTextBox.Text = (n / this.ShohinGyo + 1).ToString();
+			if (n < 0 || n >= this.arraynumber)
+				return false;
+			// 明細を先に入れる。金額は数量・単価の後に入れるので、自動計算より保存値が残る
+			for (int i = 0; i < this.ShohinGyo; i++)
+			{
+				this.ChumonMeisais[i].ShohinNameTextBox.Text = screenrecords[n + i].ShohinName;
+				this.ChumonMeisais[i].ShohinCodeTextBox.Text = screenrecords[n + i].ShohinCode;
+				this.ChumonMeisais[i].IrisuTextBox.Text = screenrecords[n + i].Irisu;
+				this.ChumonMeisais[i].CaseTextBox.Text = screenrecords[n + i].Case;
+				this.ChumonMeisais[i].TaniTextBox.Text = screenrecords[n + i].Tani;
+				this.ChumonMeisais[i].SuryoTextBox.Text = screenrecords[n + i].Suryo;
+				this.ChumonMeisais[i].TeiseigoSuryoTextBox.Text = screenrecords[n + i].TeiseigoSuryo;
+				this.ChumonMeisais[i].HikiaiTextBox.Text = screenrecords[n + i].Hikiai;
+				this.ChumonMeisais[i].KubunTextBox.Text = screenrecords[n + i].Kubun;
+				this.ChumonMeisais[i].GentankaTextBox.Text = screenrecords[n + i].Gentanka;
+				this.ChumonMeisais[i].GenkakingakuTextBox.Text = screenrecords[n + i].Genkakingaku;
+				this.ChumonMeisais[i].UritankaTextBox.Text = screenrecords[n + i].Uritanka;
+				this.ChumonMeisais[i].BikoBaikakingakuTextBox.Text = screenrecords[n + i].BikoBaikakingaku;
+			}
+			this.ShameiTextBox.Text = screenrecords[n].Shamei;
+			this.TenmeiTextBox.Text = screenrecords[n].Tenmei;
+			this.ShaMiseCodeTextBox.Text = screenrecords[n].ShaMiseCode;
+			this.BunruiTextBox.Text = screenrecords[n].BunruiCode;
+			this.DenpyoKubunTextBox.Text = screenrecords[n].Denpyokubun;
+			this.DenpyoNoTextBox.Text = screenrecords[n].DenpyoNo;
+			this.TorihikisakiCodeTextBox.Text = screenrecords[n].TorihikisakiCode;
+			this.TorihikisakiMei1TextBox.Text = screenrecords[n].TorihikisakiMei1;
+			this.TorihikisakiMei2TextBox.Text = screenrecords[n].TorihikisakiMei2;
+			this.NenTextBox.Text = screenrecords[n].Nen;
+			this.TukiTextBox.Text = screenrecords[n].Tuki;
+			this.DayTextBox.Text = screenrecords[n].Day;
+			this.NouhinNenTextBox.Text = screenrecords[n].NouhinNen;
+			this.NouhinTukiTextBox.Text = screenrecords[n].NouhinTuki;
+			this.NouhinDayTextBox.Text = screenrecords[n].NouhinDay;
+			this.BinTextBox.Text = screenrecords[n].Bin;
+			this.D1TextBox.Text = screenrecords[n].D1;
+			this.D2TextBox.Text = screenrecords[n].D2;
+			this.E1TextBox.Text = screenrecords[n].E1;
+			this.E2TextBox.Text = screenrecords[n].E2;
+			this.F1TextBox.Text = screenrecords[n].F1;
+			this.G1TextBox.Text = screenrecords[n].G1;
+			this.G2TextBox.Text = screenrecords[n].G2;
+			this.H1TextBox.Text = screenrecords[n].H1;
+			this.L1TextBox.Text = screenrecords[n].L1;
+			this.SuryoGoukeiTextBox.Text = screenrecords[n].SuryoGoukei;
+			this.TeiseigoSuryoGoukeiTextBox.Text = screenrecords[n].TeiseigoSuryoGoukei;
+			this.GenkakingakuGoukeiTextBox.Text = screenrecords[n].GenkakingakuGoukei;
+			this.BaikakingakuGoukeiTextBox.Text = screenrecords[n].BaikakingakuGoukei;
+			this.TeiseigoGenkakingakuGoukeiTextBox.Text = screenrecords[n].TeiseigoGenkakingakuGoukei;
+			this.TeiseigoBaikakingakuGoukeiTextBox.Text = screenrecords[n].TeiseigoBaikakingakuGoukei;
+			this.BikoTextBox.Text = screenrecords[n].Biko;
+			this.TeiseiYesTextBox.Text = screenrecords[n].TeiseiYes;
+			this.TeiseiNoTextBox.Text = screenrecords[n].TeiseiNo;
+			this.JitsuNouhinNenTextBox.Text = screenrecords[n].JitsuNouhinNen;
+			this.JitsuNouhinTukiTextBox.Text = screenrecords[n].JitsuNouhinTuki;
+			this.JitsuNouhinDayTextBox.Text = screenrecords[n].JitsuNouhinDay;
+			if (this.sample == "YES")
+				this.D2TextBox.Text = SAMPLEMOJI;
+			return true;
+		}
+		/// <summary>
+		/// 伝票CSV（1行目は見出し行）を配列に読む。管理No（1列目）が変わるごとに、または ShohinGyo 行ごとに
+		/// 次の伝票にする。伝票の空き行は見出しだけを写す。
+		/// </summary>
+		private void readFileDataToArray(string fn)
+		{
+			string[] lines = File.ReadAllLines(fn, Encoding.Default);
+			screenrecords = new TouitsuProg.BaseForm.screenrecord[this.arraylines];
+			int top = -this.ShohinGyo;
+			int gyo = this.ShohinGyo;
+			string kanri = null;
+			for (int l = 1; l < lines.Length; l++)
+			{
+				string[] col = lines[l].Split(new char[] {
+					','
+				});
+				if (col.Length < CHIKUSEKIDATAGYO)
+					continue;
+				if (col[0] != kanri || gyo == this.ShohinGyo)
+				{
+					if (top + 2 * this.ShohinGyo > this.arraylines)
+						break;
+					top += this.ShohinGyo;
+					gyo = 0;
+					kanri = col[0];
+				}
+				TouitsuProg.BaseForm.screenrecord rec = new TouitsuProg.BaseForm.screenrecord();
+				rec.DenpyoKanriNo = col[0];
+				rec.GyoNo = col[1];
+				rec.NyuuryokuYMD = col[2];
+				rec.Shamei = col[3];
+				rec.Tenmei = col[4];
+				rec.ShaMiseCode = col[5];
+				rec.BunruiCode = col[6];
+				rec.Denpyokubun = col[7];
+				rec.DenpyoNo = col[8];
+				rec.TorihikisakiCode = col[9];
+				rec.TorihikisakiMei1 = col[10];
+				rec.TorihikisakiMei2 = col[11];
+				rec.Nen = col[12];
+				rec.Tuki = col[13];
+				rec.Day = col[14];
+				rec.NouhinNen = col[15];
+				rec.NouhinTuki = col[16];
+				rec.NouhinDay = col[17];
+				rec.Bin = col[18];
+				rec.D1 = col[19];
+				rec.D2 = col[20];
+				rec.E1 = col[21];
+				rec.E2 = col[22];
+				rec.F1 = col[23];
+				rec.G1 = col[24];
+				rec.G2 = col[25];
+				rec.H1 = col[26];
+				rec.L1 = col[27];
+				rec.SuryoGoukei = col[28];
+				rec.TeiseigoSuryoGoukei = col[29];
+				rec.GenkakingakuGoukei = col[30];
+				rec.BaikakingakuGoukei = col[31];
+				rec.TeiseigoGenkakingakuGoukei = col[32];
+				rec.TeiseigoBaikakingakuGoukei = col[33];
+				rec.Biko = col[34];
+				rec.TeiseiYes = col[35];
+				rec.TeiseiNo = col[36];
+				rec.JitsuNouhinNen = col[37];
+				rec.JitsuNouhinTuki = col[38];
+				rec.JitsuNouhinDay = col[39];
+				rec.ShohinName = col[40];
+				rec.ShohinCode = col[41];
+				rec.Irisu = col[42];
+				rec.Case = col[43];
+				rec.Tani = col[44];
+				rec.Suryo = col[45];
+				rec.TeiseigoSuryo = col[46];
+				rec.Hikiai = col[47];
+				rec.Kubun = col[48];
+				rec.Gentanka = col[49];
+				rec.Genkakingaku = col[50];
+				rec.Uritanka = col[51];
+				rec.BikoBaikakingaku = col[52];
+				screenrecords[top + gyo] = rec;
+				gyo++;
+			}
+			for (int i = 0; i < top + this.ShohinGyo; i++)
+			{
+				if (screenrecords[i].DenpyoKanriNo != null)
+					continue;
+				TouitsuProg.BaseForm.screenrecord rec = screenrecords[i - i % this.ShohinGyo];
+				rec.GyoNo = (i % this.ShohinGyo + 1).ToString();
+				rec.ShohinName = "";
+				rec.ShohinCode = "";
+				rec.Irisu = "";
+				rec.Case = "";
+				rec.Tani = "";
+				rec.Suryo = "";
+				rec.TeiseigoSuryo = "";
+				rec.Hikiai = "";
+				rec.Kubun = "";
+				rec.Gentanka = "";
+				rec.Genkakingaku = "";
+				rec.Uritanka = "";
+				rec.BikoBaikakingaku = "";
+				screenrecords[i] = rec;
+			}
+			this.arraynumber = top + this.ShohinGyo;
+			this.intCurrentArrayNo = 0;
+		}
+		// バッチ起動の印刷が済んだら終わる
+		private void timer1_Tick(object sender, EventArgs e)
+		{
+			this.timer1.Enabled = false;
+			this.Close();
+		}
+		private void ZenPrintButton_Click(object sender, EventArgs e)
+		{
+			this.ZenPrintSub();
+		}
+		private void GamenClearButton_Click(object sender, EventArgs e)
+		{
+			this.AllClear();
+		}
+		// 表示中の伝票を配列に入れてから次・前の伝票に移る
+		private void MoveToNextButton_Click(object sender, EventArgs e)
+		{
+			if (this.setScreenDataToArray(this.intCurrentArrayNo))
+				this.readNextArrayDataToScreen();
+		}
+		private void MoveToPrevButton_Click(object sender, EventArgs e)
+		{
+			if (this.setScreenDataToArray(this.intCurrentArrayNo))
+				this.readPrevArrayDataToScreen();
 		}
 	}
 }
