@@ -18,7 +18,7 @@ namespace Tests
                 if (Directory.Exists(Dir))
                 {
                     var f = new DirectoryInfo(Dir).GetFiles("*.pdf")
-                        .Where(x => x.LastWriteTimeUtc >= since.ToUniversalTime().AddSeconds(-1))
+                        .Where(x => x.LastWriteTimeUtc >= since.ToUniversalTime())
                         .OrderByDescending(x => x.LastWriteTimeUtc).FirstOrDefault();
                     if (f != null && Run("pdfinfo", f.FullName).Contains("Pages:"))
                         return f.FullName;
@@ -29,6 +29,13 @@ namespace Tests
         }
 
         public static string Text(string pdf) { return Run("pdftotext", "-layout " + pdf + " -"); }
+
+        // 語の上端（ポイント、ページの上から）
+        public static double WordTop(string pdf, string word)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(Run("pdftotext", "-bbox " + pdf + " -"), "yMin=\"([0-9.]+)\"[^>]*>" + word + "<");
+            return double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+        }
 
         public static int Pages(string pdf)
         {

@@ -1191,8 +1191,7 @@ namespace GdiPrt
         /// Assembles the plain-form page. The header is always included. The default and first-page
         /// sections apply unless this is a continued page of the same key (KeyMidPage), in which
         /// case the second-page section replaces them when it exists. The last-page section is
-        /// added on the last page of the data or of a key, then the footer, then the trailer moved
-        /// by trailAdjust.
+        /// added on the last page of the data or of a key, then the footer, then the trailer.
         /// </summary>
         int BuildForm2()
         {
@@ -1355,9 +1354,8 @@ namespace GdiPrt
             // Trailer
             if (LastPage || KeyLastPage)
             {
-                    // trailAdjust is computed from Pmcurrent, which plain pages never set here, so
-                    // it keeps whatever value was last left in it.
-                    trailAdjust = trailBase - Pmcurrent;
+                    // Plain pages have no floating rows, so the trailer stays where the form puts it.
+                    trailAdjust = 0;
                     for (iy = 0; iy < tfcnt; iy++)
                     {
                         char[] taka3 = { ',' };
@@ -1786,12 +1784,13 @@ namespace GdiPrt
             int ret = 0;
             string keyval;
 
+            // キーがなければ空の行（データの終わり）だけを区切りとする
             if (keynum == 0)
             {
-                if (checkon == 0)
-                    return 0;
-                else
+                if (checkon == -1 && str == "")
                     return -1;
+                else
+                    return 0;
             }
 
             if (checkon == 0)
@@ -2470,7 +2469,7 @@ namespace GdiPrt
             while (str != null && str != "")
             {
                 str = srx.ReadLine();
-                if (srx.EndOfStream && str == null)
+                if (str == null || str == "")
                     return 0;
 
                 wk = str.Split(taka1);
@@ -2903,11 +2902,12 @@ namespace GdiPrt
                             stx = stx.Replace("$sq$", "'");
                             stx = stx.Replace("$sp$", "");
 
-                            if (kintou != 0 && fmt == "BLOCK")
+                            // fmt holds the inner format after BLOCK(fmt); blockfmt tells that it was a BLOCK.
+                            if (kintou != 0 && (fmt == "BLOCK" || blockfmt != ""))
                                 pdw.DrawStringKintou(e, fontname, fontsize, opt4, opt9, opt10, px, py, pw, ph, stx, kintou);
                             else if (opt9 != 0)
                                 pdw.DrawStringBox(e, fontname, fontsize, opt4, opt9, opt10, px, py, pw, ph, stx);
-                            else if (fmt == "BLOCK")
+                            else if (fmt == "BLOCK" || blockfmt != "")
                                 pdw.DrawStringBox(e, fontname, fontsize, opt4, opt9, opt10, px, py, pw, ph, stx);
                             else
                                 pdw.DrawStringX(e, fontname, fontsize, opt4, opt9, opt10, px, py, pw, ph, stx);

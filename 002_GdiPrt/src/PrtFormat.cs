@@ -186,6 +186,7 @@ namespace GdiPrt
                 }
                 else if (fmt.Contains("0;▲ 0"))
                 {
+                    ret = "0;▲ 0";
                 }
                 else if (fmt.Contains("0_);"))
                 {
@@ -210,8 +211,8 @@ namespace GdiPrt
                 if (fmt.Contains("ge.m.d"))
                 {
                     // Spreadsheet month "m" becomes .NET "M", because lowercase "m" means minutes
-                    // in .NET date formats.
-                    ret = "gY.M.d";
+                    // in .NET date formats; the era year "e" becomes "y".
+                    ret = "gy.M.d";
                 }
                 else if (fmt.Equals("ggge年m月d日"))
                 {
@@ -237,7 +238,7 @@ namespace GdiPrt
                 }
                 else if (fmt.Equals("yyyy/m/d h:mm AM/PM"))
                 {
-                    ret = "yyyy/M/d h:mm AM/PM";
+                    ret = "yyyy/M/d h:mm tt";
                 }
                 else if (fmt.Equals("yyyy/m/d h:mm"))
                 {
@@ -265,7 +266,7 @@ namespace GdiPrt
                 }
                 else if (fmt.Equals("d-mme-yy"))
                 {
-                    ret = "d-mme-yy";
+                    ret = "d-MMMM-yy";
                 }
                 else if (fmt.Equals("mmm-yy"))
                 {
@@ -273,7 +274,7 @@ namespace GdiPrt
                 }
                 else if (fmt.Equals("mmmm-yy"))
                 {
-                    ret = "mme-yy";
+                    ret = "MMMM-yy";
                 }
                 else if (fmt.Equals("m"))
                 {
