@@ -425,5 +425,19 @@ namespace Tests
             Assert.Equal("丸山ストア", Box("ShameiTextBox").Text);
             Assert.Equal("", Row(1).ShohinNameTextBox.Text);
         }
+
+        [Fact]
+        public void BaseControlHelpersCountShiftJisBytesAndReadParameters()
+        {
+            var c = new W5101ChumonMeisai();
+            Assert.True(c.ZenkakuAll("見本です"));
+            Assert.False(c.ZenkakuAll("a見本"));
+            Assert.True(c.HankakuAll("ｱｲｳ1"));
+            Assert.False(c.HankakuAll("ｱ本"));
+            Assert.True(c.isDateTime("2026/1/5"));
+            Assert.False(c.isDateTime("2026-01-05"));
+            Assert.Equal("2", c.getParamValue("A=1,B=2", "B"));
+            Assert.Equal("", c.getParamValue("A=1", "C"));
+        }
     }
 }
