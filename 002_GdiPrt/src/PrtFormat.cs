@@ -217,8 +217,8 @@ namespace GdiPrt
                 else if (fmt.Equals("ggge年m月d日"))
                 {
                     // "g" is the .NET era specifier, so the era shows only under a calendar that
-                    // has eras, such as the Japanese calendar.
-                    ret = "gge年M月d日";
+                    // has eras, such as the Japanese calendar; the era year "e" becomes "y".
+                    ret = "ggy年M月d日";
                 }
                 else if (fmt.Equals("yyyy年m月d日"))
                 {
