@@ -10,6 +10,14 @@ namespace TouitsuProg
 	{
 		private void PrintButton_Click(object sender, System.EventArgs e)
 		{
+			PrintSub(DataSave, true);
+		}
+
+		/// <summary>
+		/// 印刷して蓄積する。writeData は表示中の伝票（DataSave）か全伝票（WriteArrayDataToFile）を書く。
+		/// </summary>
+		private void PrintSub(Func<string,string,bool> writeData, bool notify)
+		{
 			// Type 6 always prints with function 1, whatever printfunction holds.
 			int intfunction = printfunction;
 			if (denpyotype == 6) // 6:見番
@@ -30,7 +38,7 @@ namespace TouitsuProg
 			}	
 
 			// 印刷はデータファイルを作成し、型をセットして印刷する、
-			if (DataSave(strDataFile,"PRINT") == false)
+			if (writeData(strDataFile,"PRINT") == false)
 			{
 				return;
 			}
@@ -70,8 +78,8 @@ namespace TouitsuProg
 			// printed in that month is appended to the same file.
 			string strTarget = dataDir + "\\蓄積" + strSystemYmd + ".csv";
 			strDataFile = TouitsuProg.BaseForm.curDir + "\\蓄積.csv";
-			// 画面のデータを読み込んで一時ファイルに保存
-			DataSave(strDataFile,"SAVE");
+			// 伝票のデータを一時ファイルに保存
+			writeData(strDataFile,"SAVE");
 
 			//蓄積ファイルへデータを追加する
 			masterchikuseki(strTarget,strDataFile);
@@ -79,7 +87,8 @@ namespace TouitsuProg
 			//データファイルを削除する
 			System.IO.File.Delete(strDataFile);
 
-			System.Windows.Forms.MessageBox.Show("印刷を完了しました。","");
+			if (notify)
+				System.Windows.Forms.MessageBox.Show("印刷を完了しました。","");
 		}
 
 		// 使用する定型を変更する
@@ -104,43 +113,7 @@ namespace TouitsuProg
 		/// </summary>
 		private void ZenPrintSub()
 		{
-			int intfunction = printfunction;
-			if (denpyotype == 6) // 6:見番
-				intfunction = 1;
-			selectYoshiki();
-			strDataFile = curDir + "\\伝票印刷.csv";
-
-			// 表示中の伝票も配列に入れてから全伝票の印刷データを作る
-			if (setScreenDataToArray(intCurrentArrayNo) == false)
-				return;
-			if (WriteArrayDataToFile(strDataFile, "PRINT") == false)
-				return;
-			pfn.openSesami("GOMA");
-			int intResult = pfn.printControl(intfunction, strFormatFile, strDataFile, "", "", "", 0, strPrintername, strPrintPapersize);
-			System.IO.File.Delete(strDataFile);
-			if (intResult != 0)
-			{
-				if (pfn.getErrorMessage().Trim().Length == 0)
-					System.Windows.Forms.MessageBox.Show("印刷環境が正しくありません確認ください。","エラー");
-				else
-					System.Windows.Forms.MessageBox.Show(pfn.getErrorMessage());
-				return;
-			}
-
-			//データを蓄積する
-			if (System.IO.Directory.Exists(dataDir) == false)
-			{
-				System.Windows.Forms.MessageBox.Show("データ保管フォルダーが存在しません。","エラー");
-				return;
-			}
-			string strTarget = dataDir + "\\蓄積" + System.DateTime.Now.ToString("yyyyMM") + ".csv";
-			strDataFile = curDir + "\\蓄積.csv";
-			WriteArrayDataToFile(strDataFile, "SAVE");
-			masterchikuseki(strTarget, strDataFile);
-			System.IO.File.Delete(strDataFile);
-
-			if (RunMode != "BATCH")
-				System.Windows.Forms.MessageBox.Show("印刷を完了しました。","");
+			PrintSub(WriteArrayDataToFile, RunMode != "BATCH");
 		}
 
 		/// <summary>
