@@ -3082,10 +3082,11 @@ namespace GdiPrt
         {
             System.Console.WriteLine("Gdi Running PrintPage handler");
             // Mono の実プリンタでは文字が PageUnit を無視するので、ポイント単位にして 0.72 倍し、
-            // 1/100 インチの座標をプレビューと同じ位置に置く
+            // 1/100 インチの座標をプレビューと同じ位置に置く（Graphics は前のページの変換を持ち越すので、毎ページ戻してから）
             if (!printDocument1.PrintController.IsPreview)
             {
                 e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+                e.Graphics.ResetTransform();
                 e.Graphics.ScaleTransform(0.72f, 0.72f);
             }
             // DataExist is false when BeginPrint found no data row at all. In that case no drawing
