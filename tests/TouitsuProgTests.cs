@@ -149,10 +149,25 @@ namespace Tests
             Assert.Contains("丸山ストア", text);
             Assert.Contains("1,200", text);
             Assert.Contains("SAMPLE", text);
-            string[] archive = File.ReadAllLines(DataFile("蓄積" + DateTime.Now.ToString("yyyyMM") + ".csv"));
+            string archiveFile = DataFile("蓄積" + DateTime.Now.ToString("yyyyMM") + ".csv");
+            string[] archive = File.ReadAllLines(archiveFile);
             Assert.Equal(BaseForm.CONST_HEAD, archive[0]);
             Assert.Single(archive.Skip(1));
             Assert.Equal(new[] { "1", BaseForm.date, "丸山ストア", "本店" }, archive[1].Split(',').Skip(1).Take(4));
+
+            // 合計の矛盾を印刷では続け、蓄積の前の確認で取り消せば、完了とせず蓄積もしない
+            Box("GenkakingakuGoukeiTextBox").Text = "1100";
+            Form asked = null;
+            messages = Ui.Answering(() => Ui.Click(Button("PrintButton")), f =>
+            {
+                if (!f.Text.Contains("処理継続"))
+                    return false;
+                f.DialogResult = asked == null || asked == f ? DialogResult.OK : DialogResult.Cancel;
+                asked = asked ?? f;
+                return true;
+            });
+            Assert.Equal(new[] { "処理をキャンセルしました" }, messages);
+            Assert.Equal(2, File.ReadAllLines(archiveFile).Length);
         }
 
         [Fact]
@@ -337,7 +352,7 @@ namespace Tests
             row.SuryoTextBox.Text = "1";
             row.GentankaTextBox.Text = "10000000";
             Assert.Equal("10000000", row.GenkakingakuTextBox.Text);
-            messages = Ui.Answering(() => row.GentankaTextBox.Text = "-1000000");
+            messages = Ui.Answering(() => row.GentankaTextBox.Text = "-10000000");
             Assert.Equal(new[] { "単価の値が許容範囲外です。自動計算を中止します。" }, messages);
         }
 
@@ -431,8 +446,10 @@ namespace Tests
         {
             var c = new W5101ChumonMeisai();
             Assert.True(c.ZenkakuAll("見本です"));
+            Assert.True(c.ZenkakuAll("見本\r\nです"));
             Assert.False(c.ZenkakuAll("a見本"));
             Assert.True(c.HankakuAll("ｱｲｳ1"));
+            Assert.True(c.HankakuAll("ｱｲｳ\r\n1"));
             Assert.False(c.HankakuAll("ｱ本"));
             Assert.True(c.isDateTime("2026/1/5"));
             Assert.False(c.isDateTime("2026-01-05"));

@@ -30,8 +30,9 @@ namespace TouitsuProg
         public static bool isNumeric(string moji)
         {
             // Accepts ASCII digits with one optional leading sign and at most one '.'; a second
-            // '.' fails the digit test. Full-width digits are rejected. Empty returns false, and
-            // null throws NullReferenceException at moji.Length.
+            // '.' fails the digit test, and a sign or point with no digit is rejected. Full-width
+            // digits are rejected. Empty returns false, and null throws NullReferenceException at
+            // moji.Length.
             string keisan = "0123456789";
             int nFuten = 0;
             if (moji == "")
@@ -60,7 +61,7 @@ namespace TouitsuProg
                     }
 
                 }
-                return true;
+                return moji.IndexOfAny(keisan.ToCharArray()) != -1;
             }
         }
 
@@ -101,8 +102,8 @@ namespace TouitsuProg
         /// <returns></returns>
         public Boolean ZenkakuAll(string hankaku)
         {
-            // 文字数を取得
-            int iMojisu = hankaku.Length;
+            // 文字数を取得（改行は数えない）
+            int iMojisu = hankaku.Replace("\r\n", "").Length;
             // バイト数をShift_JISエンコードした時のバイト数で取得
             int iBytessu = System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(hankaku.Replace("\r\n", ""));
 
@@ -128,9 +129,9 @@ namespace TouitsuProg
         public bool HankakuAll(string hankaku)
         {
             //// 半角文字数
-            int mojisu = hankaku.Length;
-            // Length equals byte count only when every character is a single Shift_JIS byte. An
-            // empty string returns true.
+            int mojisu = hankaku.Replace("\r\n", "").Length;
+            // Without line breaks, length equals byte count only when every character is a single
+            // Shift_JIS byte. An empty string returns true.
             int bytesu = System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(hankaku.Replace("\r\n", ""));
 
             // 文字数純粋チェック
@@ -224,20 +225,25 @@ namespace TouitsuProg
             // above 255 throw OverflowException and non-digits throw FormatException.
             // FileMode.Create replaces an existing file.
             int ln = s.Length / 3;
-            for (int i = 0; i < ln; i++)
+            try
             {
-                char[] buf = new char[] { '0', '0', '0' };
-                s.CopyTo(i * 3, buf, 0, 3);
+                for (int i = 0; i < ln; i++)
+                {
+                    char[] buf = new char[] { '0', '0', '0' };
+                    s.CopyTo(i * 3, buf, 0, 3);
 
-                string a = buf[0].ToString() + buf[1].ToString() + buf[2].ToString();
-                byte b = Convert.ToByte(a);
+                    string a = buf[0].ToString() + buf[1].ToString() + buf[2].ToString();
+                    byte b = Convert.ToByte(a);
 
-                bw.Write(b);
+                    bw.Write(b);
+                }
             }
-
-            // 各ストリーム（ リーダー・ライター）のクローズ。
-            bw.Close();
-            fs.Close();
+            finally
+            {
+                // 各ストリーム（ リーダー・ライター）のクローズ。例外でも閉じる
+                bw.Close();
+                fs.Close();
+            }
         }
 
         public bool prepareFormat(string fm, string fmfile, string picdic)
@@ -503,7 +509,7 @@ namespace TouitsuProg
         public string getParamValue(string buf, string target)
         {
             // buf is a comma-separated list of name=value pairs; "A=1,B=2" with target "B" returns
-            // "2". The first segment containing target followed by '=' wins. An empty buf or no
+            // "2". The first segment beginning with target followed by '=' wins. An empty buf or no
             // match returns "".
             if (buf.Length == 0)
             {
@@ -512,12 +518,11 @@ namespace TouitsuProg
             string[] valueListBuf = buf.Split(',');
             foreach (string valueBuf in valueListBuf)
             {
-                if (!valueBuf.Contains(target + '='))
+                if (!valueBuf.StartsWith(target + '=', StringComparison.Ordinal))
                 {
                     continue;
                 }
-                // The value starts at target.Length + 1, so a segment is read correctly only when
-                // it begins with target and '=' and has no leading space.
+                // The value starts at target.Length + 1, just after target and '='.
                 string value = valueBuf.Substring(target.Length + 1, valueBuf.Length - (target.Length + 1));
                 return value;
             }

@@ -78,8 +78,11 @@ namespace TouitsuProg
 			// printed in that month is appended to the same file.
 			string strTarget = dataDir + "\\蓄積" + strSystemYmd + ".csv";
 			strDataFile = TouitsuProg.BaseForm.curDir + "\\蓄積.csv";
-			// 伝票のデータを一時ファイルに保存
-			writeData(strDataFile,"SAVE");
+			// 伝票のデータを一時ファイルに保存（取り消し・失敗なら蓄積しない）
+			if (writeData(strDataFile,"SAVE") == false)
+			{
+				return;
+			}
 
 			//蓄積ファイルへデータを追加する
 			masterchikuseki(strTarget,strDataFile);
@@ -424,10 +427,14 @@ namespace TouitsuProg
 						if (checkControlChar(TorihikisakiMei1TextBox.Text        ))     {return false;}
 						if (checkControlChar(TorihikisakiMei2TextBox.Text        ))     {return false;}
 						if (checkControlChar(NenTextBox.Text                     ))     {return false;}
+						if (checkControlChar(TukiTextBox.Text                    ))     {return false;}
+						if (checkControlChar(DayTextBox.Text                     ))     {return false;}
+						if (checkControlChar(NouhinNenTextBox.Text               ))     {return false;}
 						if (checkControlChar(NouhinTukiTextBox.Text              ))     {return false;}
 						if (checkControlChar(NouhinDayTextBox.Text               ))     {return false;}
 						if (checkControlChar(BinTextBox.Text                     ))     {return false;}
 						if (checkControlChar(D1TextBox.Text                      ))     {return false;}
+						if (checkControlChar(D2TextBox.Text                      ))     {return false;}
 						if (checkControlChar(E1TextBox.Text                      ))     {return false;}
 						if (checkControlChar(E2TextBox.Text                      ))     {return false;}
 						if (checkControlChar(F1TextBox.Text                      ))     {return false;}

@@ -448,18 +448,18 @@ namespace TouitsuProg
 
             int iMiseigoGenkakingakuGoukei = 0;
             int iMiseigoBaikakingakuGoukei = 0;
-            double iMiseigoSuryoGoukei = 0;
-            double iMiseigoSuryo = 0;
+            decimal iMiseigoSuryoGoukei = 0;
+            decimal iMiseigoSuryo = 0;
 
             int iGenkakingakuGoukei = 0;
             int iBaikakingakuGoukei = 0;
-            double iSuryoGoukei = 0;
+            decimal iSuryoGoukei = 0;
             int iGenkakingaku = 0;
             int iBaikakingaku = 0;
-            double iSuryo = 0;
+            decimal iSuryo = 0;
 
             // Blank or whitespace-only fields count as zero. Any other text must parse as a
-            // number, or int.Parse and double.Parse throw FormatException. The first group's
+            // number, or int.Parse and decimal.Parse throw FormatException. The first group's
             // totals are read here because at i = 0 the slip number matches and gyoukazu2 is 0, so
             // the loop breaks there only if ShohinGyo is 0.
             if (screenrecords[0].GenkakingakuGoukei.Trim().Length != 0)
@@ -467,14 +467,14 @@ namespace TouitsuProg
             if (screenrecords[0].BaikakingakuGoukei.Trim().Length != 0)
                 iBaikakingakuGoukei = int.Parse(screenrecords[0].BaikakingakuGoukei);
             if (screenrecords[0].SuryoGoukei.Trim().Length != 0)
-                iSuryoGoukei = double.Parse(screenrecords[0].SuryoGoukei);
+                iSuryoGoukei = decimal.Parse(screenrecords[0].SuryoGoukei);
             // The iMiseigo totals are read from the Teiseigo fields.
             if (screenrecords[0].TeiseigoGenkakingakuGoukei.Trim().Length != 0)
                 iMiseigoGenkakingakuGoukei = int.Parse(screenrecords[0].TeiseigoGenkakingakuGoukei);
             if (screenrecords[0].TeiseigoBaikakingakuGoukei.Trim().Length != 0)
                 iMiseigoBaikakingakuGoukei = int.Parse(screenrecords[0].TeiseigoBaikakingakuGoukei);
             if (screenrecords[0].TeiseigoSuryoGoukei.Trim().Length != 0)
-                iMiseigoSuryoGoukei = double.Parse(screenrecords[0].TeiseigoSuryoGoukei);
+                iMiseigoSuryoGoukei = decimal.Parse(screenrecords[0].TeiseigoSuryoGoukei);
 
             string tyuumon = screenrecords[0].DenpyoKanriNo;
             string CheckTyuumon = screenrecords[0].DenpyoKanriNo;
@@ -492,7 +492,7 @@ namespace TouitsuProg
                     // corrected quantity sum is zero, the original cost, sales and quantity totals
                     // are used. Otherwise the cost and sales sums are compared with the corrected
                     // totals, and the corrected quantity sum with the corrected quantity total.
-                    // Quantities are compared with exact double equality.
+                    // Quantities are summed and compared as decimals, so 0.1 + 0.2 equals a total of 0.3.
                     if ((iMiseigoSuryo == 0 && (iGenkakingaku != iGenkakingakuGoukei || iBaikakingaku != iBaikakingakuGoukei || iSuryo != iSuryoGoukei))
                         || (iMiseigoSuryo != 0 && (iGenkakingaku != iMiseigoGenkakingakuGoukei || iBaikakingaku != iMiseigoBaikakingakuGoukei || iMiseigoSuryo != iMiseigoSuryoGoukei)))
                     {
@@ -519,14 +519,14 @@ namespace TouitsuProg
                     if (screenrecords[i].BaikakingakuGoukei.Trim().Length != 0)
                         iBaikakingakuGoukei = int.Parse(screenrecords[i].BaikakingakuGoukei);
                     if (screenrecords[i].SuryoGoukei.Trim().Length != 0)
-                        iSuryoGoukei = double.Parse(screenrecords[i].SuryoGoukei);
+                        iSuryoGoukei = decimal.Parse(screenrecords[i].SuryoGoukei);
 
                     if (screenrecords[i].TeiseigoGenkakingakuGoukei.Trim().Length != 0)
                         iMiseigoGenkakingakuGoukei = int.Parse(screenrecords[i].TeiseigoGenkakingakuGoukei);
                     if (screenrecords[i].TeiseigoBaikakingakuGoukei.Trim().Length != 0)
                         iMiseigoBaikakingakuGoukei = int.Parse(screenrecords[i].TeiseigoBaikakingakuGoukei);
                     if (screenrecords[i].TeiseigoSuryoGoukei.Trim().Length != 0)
-                        iMiseigoSuryoGoukei = double.Parse(screenrecords[i].TeiseigoSuryoGoukei);
+                        iMiseigoSuryoGoukei = decimal.Parse(screenrecords[i].TeiseigoSuryoGoukei);
                     // gyoukazu numbered the group just checked and from here numbers the group
                     // starting at record i.
                     gyoukazu++;
@@ -535,8 +535,8 @@ namespace TouitsuProg
                 // original and corrected sums.
                 if (screenrecords[i].Genkakingaku.Trim().Length != 0) iGenkakingaku = iGenkakingaku + int.Parse(screenrecords[i].Genkakingaku);
                 if (screenrecords[i].BikoBaikakingaku.Trim().Length != 0) iBaikakingaku = iBaikakingaku + int.Parse(screenrecords[i].BikoBaikakingaku);
-                if (screenrecords[i].Suryo.Trim().Length != 0) iSuryo = iSuryo + double.Parse(screenrecords[i].Suryo);
-                if (screenrecords[i].TeiseigoSuryo.Trim().Length != 0) iMiseigoSuryo = iMiseigoSuryo + double.Parse(screenrecords[i].TeiseigoSuryo);
+                if (screenrecords[i].Suryo.Trim().Length != 0) iSuryo = iSuryo + decimal.Parse(screenrecords[i].Suryo);
+                if (screenrecords[i].TeiseigoSuryo.Trim().Length != 0) iMiseigoSuryo = iMiseigoSuryo + decimal.Parse(screenrecords[i].TeiseigoSuryo);
                 gyoukazu2++;
 
             }

@@ -303,7 +303,7 @@ namespace TouitsuProg
 				{
 					if (typ2 == "単価")
 					{
-						if (value > 10000000.0 || value <= -1000000.0)
+						if (value > 10000000.0 || value <= -10000000.0)
 							return false;
 					}
 					else
@@ -552,7 +552,7 @@ namespace TouitsuProg
 			saveFileDialog.Filter = "CSV (カンマ区切り) (*.csv)|*.csv";
 			saveFileDialog.Title = "ファイルを保存";
 			// The default file name joins the company name, the store name and a timestamp.
-			string str = DateTime.Now.ToString("yyyyMMddhhmmss");
+			string str = DateTime.Now.ToString("yyyyMMddHHmmss");
 			string fileName = string.Concat(new string[] {
 				TouitsuProg.BaseForm.dataDir,
 				"\\",
@@ -733,7 +733,7 @@ namespace TouitsuProg
 			// InitScreen, which writes files into it.
 			TouitsuProg.BaseForm.dataDir = TouitsuProg.BaseForm.dataDir.Replace("($AppPath)", TouitsuProg.BaseForm.curDir);
 			now = DateTime.Now;
-			TouitsuProg.BaseForm.time = now.ToString("yyyyMMddhhmmss");
+			TouitsuProg.BaseForm.time = now.ToString("yyyyMMddHHmmss");
 			TouitsuProg.BaseForm.date = now.ToString("yyyy/MM/dd");
 			TouitsuProg.BaseForm.kanriNo = 0;
 			// The header line must be chosen before InitScreen, because InitScreen writes it at
@@ -900,9 +900,9 @@ namespace TouitsuProg
 		private bool checkArrayNumber(string value, bool seisu)
 		{
 			int iwk;
-			double dwk;
+			decimal dwk;
 			value = value.Trim();
-			return value.Length == 0 || (seisu ? int.TryParse(value, out iwk) : double.TryParse(value, out dwk));
+			return value.Length == 0 || (seisu ? int.TryParse(value, out iwk) : decimal.TryParse(value, out dwk));
 		}
 		/// <summary>
 		/// 画面の伝票（見出しと ShohinGyo 行の明細）を配列の n 番目から入れる。管理Noは伝票の順番。

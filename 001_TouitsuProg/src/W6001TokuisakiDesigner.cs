@@ -56,7 +56,7 @@ namespace TouitsuProg
             this.GroupKubunTextBox.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.GroupKubunTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.GroupKubunTextBox.Location = new System.Drawing.Point(177, 11);
-            this.GroupKubunTextBox.MaxLength = 20;
+            this.GroupKubunTextBox.MaxLength = 10;
             this.GroupKubunTextBox.Name = "GroupKubunTextBox";
             this.GroupKubunTextBox.Size = new System.Drawing.Size(143, 19);
             this.GroupKubunTextBox.TabIndex = 1;
