@@ -43,7 +43,7 @@ namespace Tests
             return int.Parse(line.Substring(6).Trim());
         }
 
-        static string Run(string cmd, string args)
+        public static string Run(string cmd, string args)
         {
             var p = Process.Start(new ProcessStartInfo(cmd, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             string o = p.StandardOutput.ReadToEnd();

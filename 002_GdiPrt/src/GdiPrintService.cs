@@ -790,10 +790,9 @@ namespace GdiPrt
                             dm = dm + xm2 + xm1;
                         }
 
-                        // trailHeight is reserved only when LastPage is already true on entry to
-                        // this test. Within this loop LastPage is set to false after each stored
-                        // row.
-                        if (LastPage) dot1 = trailHeight; else dot1 = 0;
+                        // trailHeight is reserved for the last row of the data or of its key, seen
+                        // by looking at the next row, so the trailer fits below it on the page.
+                        if (breakcheck(-1, getIOData("PRE")) != 0) dot1 = trailHeight; else dot1 = 0;
 
                         dot2 += dm;
 
@@ -3397,14 +3396,17 @@ namespace GdiPrt
 
         /// <summary>
         /// Reads the first HEADER line of the form file. A 5-field line gives the printer name and
-        /// paper name, where DEFAULT keeps the system choice. A HEADER line of any other length
-        /// clears both.
+        /// paper name, where DEFAULT keeps the system choice. A HEADER line of any other length,
+        /// or no HEADER line, clears both.
         /// </summary>
         public void readYoshiki(string fn)
         {
             System.IO.StreamReader sr1=null;
 
             sr1 = new System.IO.StreamReader(fn, System.Text.Encoding.Default);
+            // 前の様式のプリンターと用紙を持ち越さない
+            yoshikiPrintername = "";
+            yoshikiPapersize = null;
 
             while (!sr1.EndOfStream)
             {
@@ -3542,7 +3544,14 @@ namespace GdiPrt
 
             initProgram();
             // A new PrintDocument is created per call and its handlers are attached below, so
-            // handlers from earlier calls are never attached to it.
+            // handlers from earlier calls are never attached to it. The previous call's
+            // document and preview dialogs are released first.
+            if (printDocument1 != null)
+            {
+                printPreviewDialog1.Dispose();
+                printPreviewDialog2.Dispose();
+                printDocument1.Dispose();
+            }
             printDocument1 = new System.Drawing.Printing.PrintDocument();
             printPreviewDialog1 = new PrintPreviewDialog();
             printPreviewDialog2 = new PrintPreviewDialog();
@@ -3586,8 +3595,14 @@ namespace GdiPrt
 
 
             sr = new System.IO.StreamReader(formpath, System.Text.Encoding.Default);
-            ReadForm();
-            sr.Close();
+            try
+            {
+                ReadForm();
+            }
+            finally
+            {
+                sr.Close();
+            }
 
 
 
@@ -3622,16 +3637,17 @@ namespace GdiPrt
                 if (yoshikiPrintername != "")
                 {
                     printDocument1.PrinterSettings.PrinterName = yoshikiPrintername;
-                    if (yoshikiPapersize != null)
+                }
+                // The form's paper applies to its own printer or to the default one.
+                if (yoshikiPapersize != null)
+                {
+                    foreach (PaperSize ps in printDocument1.PrinterSettings.PaperSizes)
                     {
-                        foreach (PaperSize ps in printDocument1.PrinterSettings.PaperSizes)
+                        // No break is used, so when several sizes share a name, the last
+                        // matching size is the one kept.
+                        if (ps.PaperName == yoshikiPapersize.PaperName)
                         {
-                            // No break is used, so when several sizes share a name, the last
-                            // matching size is the one kept.
-                            if (ps.PaperName == yoshikiPapersize.PaperName)
-                            {
-                                printDocument1.DefaultPageSettings.PaperSize = ps;
-                            }
+                            printDocument1.DefaultPageSettings.PaperSize = ps;
                         }
                     }
                 }

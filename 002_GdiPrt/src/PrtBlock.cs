@@ -127,63 +127,107 @@ namespace GdiPrt
             bfcnt = 0;
             mmod = -1;
             System.IO.StreamReader s = new System.IO.StreamReader(formfn, System.Text.Encoding.Default);
-            string ss = s.ReadLine();
-            // Reading stops at the first empty line as well as at end of file, so anything after a
-            // blank line is ignored.
-            while (ss != null && ss != "")
+            try
             {
-                String bf = ss;
-                string[] ssary;
-                string wrk;
-                ssary = bf.Split(new char[] { ','});        // カンマ区切り成形
-                wrk = ssary[0].ToString();                            // 種類
-                if (wrk == "SEPARATOR")
+                string ss = s.ReadLine();
+                // Reading stops at the first empty line as well as at end of file, so anything after a
+                // blank line is ignored.
+                while (ss != null && ss != "")
                 {
-                    // A SEPARATOR line only switches the current section and is not stored; an
-                    // unknown section name leaves mmod as it was.
-                    switch (ssary[1].ToString()) {
-                        case "DEFAULT":
-                            mmod = 0;
-                            break;
-                        case "HEADER":
-                            mmod = 1;
-                            break;
-                        case "FOOTER":
-                            mmod = 2;
-                            break;
-                        case "FLOAT":
-                            mmod = 3;
-                            break;
-                        case "TRAILER":
-                            mmod = 4;
-                            break;
-                        case "FIRSTPAGE":
-                            mmod = 5;
-                            break;
-                        case "LASTPAGE":
-                            mmod = 6;
-                            break;
-                        case "FRM2PAGE":
-                            mmod = 7;
-                            break;
-                        case "BLOCKAREA":
-                            mmod = 8;           // ブロック印刷
-                            break;
-                    } 
-                      ss = s.ReadLine();
-                    continue;
-                }
-                wrk = ssary[0].ToString();                            // 種類
-                // VALUE, OBJECT and CALC lines go to the variable list, which SetData fills from
-                // each record. Other kinds go to the fixed list, which SetForm draws.
-                if (wrk == "VALUE" || wrk == "OBJECT" || wrk == "CALC")
-                {
+                    String bf = ss;
+                    string[] ssary;
+                    string wrk;
+                    ssary = bf.Split(new char[] { ','});        // カンマ区切り成形
+                    wrk = ssary[0].ToString();                            // 種類
+                    if (wrk == "SEPARATOR")
+                    {
+                        // A SEPARATOR line only switches the current section and is not stored; an
+                        // unknown section name leaves mmod as it was.
+                        switch (ssary[1].ToString()) {
+                            case "DEFAULT":
+                                mmod = 0;
+                                break;
+                            case "HEADER":
+                                mmod = 1;
+                                break;
+                            case "FOOTER":
+                                mmod = 2;
+                                break;
+                            case "FLOAT":
+                                mmod = 3;
+                                break;
+                            case "TRAILER":
+                                mmod = 4;
+                                break;
+                            case "FIRSTPAGE":
+                                mmod = 5;
+                                break;
+                            case "LASTPAGE":
+                                mmod = 6;
+                                break;
+                            case "FRM2PAGE":
+                                mmod = 7;
+                                break;
+                            case "BLOCKAREA":
+                                mmod = 8;           // ブロック印刷
+                                break;
+                        } 
+                          ss = s.ReadLine();
+                        continue;
+                    }
+                    wrk = ssary[0].ToString();                            // 種類
+                    // VALUE, OBJECT and CALC lines go to the variable list, which SetData fills from
+                    // each record. Other kinds go to the fixed list, which SetForm draws.
+                    if (wrk == "VALUE" || wrk == "OBJECT" || wrk == "CALC")
+                    {
+                        switch (mmod)
+                        {
+                            case 0:
+                                // DEFAULT-section lines are used by every function except "1";
+                                // BLOCKAREA lines are used by all functions.
+                                if (func != "1") bvalstr[bvcnt++] = ss;
+                                break;
+                            case 1:
+                            case 2:
+                            case 3:
+                            case 4:
+                            case 5:
+                            case 6:
+                            case 7:
+                                break;
+                            case 8:
+                                // No bound is checked, so more than 200 variable lines in one form
+                                // overflow the array.
+                                bvalstr[bvcnt++] = ss;
+                                break;
+                        }
+                        ss = s.ReadLine();
+                        continue;
+                    }
+                    // PAGE, FLOAT, PAGEBREAK and BLOCKAREA lines are skipped whatever the section, so
+                    // they never reach either list.
+                    if (wrk == "PAGE") {
+                        ss = s.ReadLine();
+                        continue;
+                    }
+                    if (wrk == "FLOAT") {       // フロート印刷は対象外
+                        ss = s.ReadLine();
+                        continue;
+                    }
+                    if (wrk == "PAGEBREAK")	{   // ブロック印刷では改頁対象外
+                        ss = s.ReadLine();
+                        continue;
+                    }
+                    if (wrk == "BLOCKAREA")	{   // ブロック印刷
+                        ss = s.ReadLine();
+                        continue;
+                    }
+                    // Only lines not claimed above are kept, and only from the DEFAULT and BLOCKAREA
+                    // sections; the array holds at most 200.
                     switch (mmod)
                     {
                         case 0:
-                            // DEFAULT-section lines are used by every function except "1";
-                            // BLOCKAREA lines are used by all functions.
-                            if (func != "1") bvalstr[bvcnt++] = ss;
+                            if(func!="1")bfixstr[bfcnt++] = ss;
                             break;
                         case 1:
                         case 2:
@@ -194,54 +238,16 @@ namespace GdiPrt
                         case 7:
                             break;
                         case 8:
-                            // No bound is checked, so more than 200 variable lines in one form
-                            // overflow the array.
-                            bvalstr[bvcnt++] = ss;
+                            bfixstr[bfcnt++] = ss;
                             break;
-                    }
+                    }           //   固定データ
                     ss = s.ReadLine();
-                    continue;
                 }
-                // PAGE, FLOAT, PAGEBREAK and BLOCKAREA lines are skipped whatever the section, so
-                // they never reach either list.
-                if (wrk == "PAGE") {
-                    ss = s.ReadLine();
-                    continue;
-                }
-                if (wrk == "FLOAT") {       // フロート印刷は対象外
-                    ss = s.ReadLine();
-                    continue;
-                }
-                if (wrk == "PAGEBREAK")	{   // ブロック印刷では改頁対象外
-                    ss = s.ReadLine();
-                    continue;
-                }
-                if (wrk == "BLOCKAREA")	{   // ブロック印刷
-                    ss = s.ReadLine();
-                    continue;
-                }
-                // Only lines not claimed above are kept, and only from the DEFAULT and BLOCKAREA
-                // sections; the array holds at most 200.
-                switch (mmod)
-                {
-                    case 0:
-                        if(func!="1")bfixstr[bfcnt++] = ss;
-                        break;
-                    case 1:
-                    case 2:
-                    case 3:
-                    case 4:
-                    case 5:
-                    case 6:
-                    case 7:
-                        break;
-                    case 8:
-                        bfixstr[bfcnt++] = ss;
-                        break;
-                }           //   固定データ
-                ss = s.ReadLine();
             }
-            s.Close();
+            finally
+            {
+                s.Close();
+            }
             return(0);
         }
         /// <summary>
@@ -648,10 +654,10 @@ namespace GdiPrt
             String formname;
 
             // Records for page n start at (n-1)*col*gyo. If that is past the data, printing
-            // restarts from record 0.
+            // restarts from record 0. One page holds col*gyo records.
             si=(pagenum-1)*col*gyo;   // 開始コラム番号
             if (!(datmax>si)) si=0;
-            so=pagenum*col*gyo;       // 終了コラム番号
+            so=si+col*gyo;            // 終了コラム番号
 
             for (int s = si; s < datmax; s++)          // データ
             {
@@ -766,7 +772,7 @@ namespace GdiPrt
                                         wrk4 = ssary[si - 1];
                                         // An empty source column stops building, so the value
                                         // keeps only what was gathered before it.
-                                        if (wrk4.Trim().Length == 0) { break; }
+                                        if (wrk4.Trim().Length == 0) { wrk4 = buf; break; }
                                         
                                         // Padding with 50 spaces lets Substring go past a short
                                         // value; a start plus length beyond the padded length
@@ -1019,18 +1025,20 @@ namespace GdiPrt
             // successful read.
             datstr[i] = f;
             i++;
-            // An empty line ends the data; it has already been stored and counted. More than 500
-            // lines overflow datstr.
+            // An empty line ends the data and is not counted. datstr grows when the data has more
+            // lines than it holds.
             while (f != null && f != "") {
                f = s.ReadLine();
-               // A null read at end of file is not counted, so datmax covers only lines actually
-               // read.
-               if (s.EndOfStream == true && f == null)
+               // A null read at end of file or an empty line is not counted, so datmax covers only
+               // the records.
+               if (f == null || f == "")
                {
                    datmax = i;
                    s.Close();
                    return (0);
                }
+               if (i == datstr.Length)
+                   System.Array.Resize(ref datstr, i * 2);
                datstr[i] = f;
                i++;
             }

@@ -485,8 +485,7 @@ namespace GdiPrt
             }
             else                            //--- オブジェクトがバーコードの場合 ---
             {
-                // This shifted copy of the fields is not the array passed to BarcodeProcess, which
-                // gets the unshifted ss.
+                // The copy of the fields shifted by the block origin is what BarcodeProcess draws.
                 string[] wkstr = new string[11];
                 for (int i = 0; i < 11; i++) { wkstr[i] = ss[i]; }
 
@@ -495,7 +494,7 @@ namespace GdiPrt
                 wkstr[7] = horz.ToString();
                 wkstr[8] = vert.ToString();
 
-                pbc.BarcodeProcess(e, ss, ssdat);
+                pbc.BarcodeProcess(e, wkstr, ssdat);
             }
         }
 
@@ -530,13 +529,13 @@ namespace GdiPrt
 
             sp = (setposs - 1) * col * gyo;
             // If the page starts past the end of the data, printing starts again from line 0 so
-            // the page is not blank.
+            // the page is not blank. One page holds col*gyo lines.
             if(!(datmax > sp))
 	        {
 	            sp = 0;
               }
 
-            ep = setposs * col * gyo;
+            ep = sp + col * gyo;
 
             for (i = sp; i < datmax; i++)
             {
@@ -929,23 +928,26 @@ namespace GdiPrt
             StreamReader st = new StreamReader(datafn, Encoding.Default);
 
             sv = st.ReadLine();
-            if (st.EndOfStream && sv == null) { return -1; }
+            if (st.EndOfStream && sv == null) { st.Close(); return -1; }
 
             datstr[0] = sv;
 
             int jj = 1;
 
-            // Loading stops at the first empty line. That empty line still counts toward datmax,
-            // but a null end-of-file line does not.
+            // Loading stops at the first empty line. Neither that empty line nor a null
+            // end-of-file line counts toward datmax. datstr grows when the data has more lines
+            // than it holds.
             while (sv != null && sv != "")
             {
                 sv = st.ReadLine();
-                if (st.EndOfStream && sv == null)
+                if (sv == null || sv == "")
                 {
                     datmax = jj;
                     st.Close();
                     return 0;
                 }
+                if (jj == datstr.Length)
+                    Array.Resize(ref datstr, jj * 2);
                 datstr[jj++] = sv;
             }
 

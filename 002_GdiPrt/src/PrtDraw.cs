@@ -48,6 +48,7 @@ namespace GdiPrt
 
             //Do the Image Drawing
             e.Graphics.DrawImage(imgA, rect1);
+            imgA.Dispose();
 
         }
 
@@ -98,6 +99,7 @@ namespace GdiPrt
                 System.Drawing.Drawing2D.LinearGradientBrush lgbrush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, c1, c2, mode);
 
                 e.Graphics.FillRectangle(lgbrush, rect);
+                lgbrush.Dispose();
 
             }
         }
@@ -128,13 +130,13 @@ namespace GdiPrt
             {
                 if (posh == 0)
                 {
-                    // Left and centre alignment pad on the right with spaces; a padded string
-                    // longer than this run of spaces would make Substring throw, since mojisu must
-                    // not exceed s.Length plus the spaces.
+                    // Left and centre alignment, and any value outside 0 to 2, pad on the right
+                    // with spaces; a padded string longer than this run of spaces would make
+                    // Substring throw, since mojisu must not exceed s.Length plus the spaces.
                     String s2 = s + "                                                                          ";
                     str = s2.Substring(0, mojisu);
                 }
-                else if (posh == 1)
+                else if (posh != 2)
                 {
                     String s2 = s + "                                                                          ";
                     str = s2.Substring(0, mojisu);
@@ -178,6 +180,8 @@ namespace GdiPrt
                 SolidBrush brush = pcr.ExcelColorToBrushColor(color, "STRING");
                 e.Graphics.DrawString(str.Substring(i,1), font, brush, rectangle, sf);
             }
+            font.Dispose();
+            sf.Dispose();
 
 
         }
@@ -218,6 +222,8 @@ namespace GdiPrt
             SolidBrush brush = pcr.ExcelColorToBrushColor(color, "STRING");
 
             e.Graphics.DrawString(s, font, brush, rectangle, sf);
+            font.Dispose();
+            sf.Dispose();
 
 
         } 
@@ -269,6 +275,8 @@ namespace GdiPrt
             SolidBrush brush = pcr.ExcelColorToBrushColor(color, "STRING");
 
             e.Graphics.DrawString(s, font, brush, rectangle, sf);
+            font.Dispose();
+            sf.Dispose();
 
 
         }
@@ -277,6 +285,7 @@ namespace GdiPrt
         public void DrawLinesX(PrintPageEventArgs e, int stl, int wd, int color, int sx, int sy, int ex, int ey)
         {
             Pen pen;
+            HatchBrush hBrush = null;
             Color col = pcr.ExcelColorToLineColor(color);
 
             pen = new Pen(col);
@@ -314,7 +323,6 @@ namespace GdiPrt
                     break;
                 case ((int)Excel.XlLineStyle.xlDouble):    //斜線
                     // Double borders are painted with a white hatch brush instead of two lines.
-                    HatchBrush hBrush = null;
                     hBrush = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
                     pen.Brush = hBrush;
                     break;
@@ -346,6 +354,9 @@ namespace GdiPrt
             }
 
             e.Graphics.DrawLine(pen, sx, sy, ex, ey);
+            pen.Dispose();
+            if (hBrush != null)
+                hBrush.Dispose();
 
 
         }

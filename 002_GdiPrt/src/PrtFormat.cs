@@ -110,21 +110,21 @@ namespace GdiPrt
                 }
                 else if (fmt.Contains("(#,##0.0000)"))
                 {
-                    // Only the negative section keeps the decimals; positive values print as whole
-                    // numbers, e.g. 2.5 gives "3" and -2.5 gives "(2.5000)".
-                    ret = "#,##0;(#,##0.0000)";
+                    // Both sections keep the decimals, e.g. 2.5 gives "2.5000" and -2.5 gives
+                    // "(2.5000)".
+                    ret = "#,##0.0000;(#,##0.0000)";
                 }
                 else if (fmt.Contains("(#,##0.000)"))
                 {
-                    ret = "#,##0;(#,##0.000)";
+                    ret = "#,##0.000;(#,##0.000)";
                 }
                 else if (fmt.Contains("(#,##0.00)"))
                 {
-                    ret = "#,##0;(#,##0.00)";
+                    ret = "#,##0.00;(#,##0.00)";
                 }
                 else if (fmt.Contains("(#,##0.0)"))
                 {
-                    ret = "#,##0;(#,##0.0)";
+                    ret = "#,##0.0;(#,##0.0)";
                 }
                 else if (fmt.Contains("(#,##0)"))
                 {
@@ -242,7 +242,8 @@ namespace GdiPrt
                 }
                 else if (fmt.Equals("yyyy/m/d h:mm"))
                 {
-                    ret = "yyyy/M/d h:mm";
+                    // Without AM/PM the hour is on the 24-hour clock, .NET "H".
+                    ret = "yyyy/M/d H:mm";
                 }
                 else if (fmt.Equals("m/d"))
                 {
