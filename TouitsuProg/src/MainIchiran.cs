@@ -49,7 +49,6 @@ namespace TouitsuProg
                 // copied. The source row stays, and the edited copy is inserted directly under it.
                 W6001Tokuisaki frm = new W6001Tokuisaki();
                 ListView outputlist = OutputListView;
-                ListView savelist = SaveListView;
 
                 //複写編集の対象が選択されているかチェック
                 if (outputlist.CheckedItems.Count == 0)
@@ -132,7 +131,6 @@ namespace TouitsuProg
 
                 W6002Shohin frm = new W6002Shohin();
                 ListView outputlist = OutputListView;
-                ListView savelist = SaveListView;
 
                 //複写編集の対象が選択されているかチェック
                 if (outputlist.CheckedItems.Count == 0)
@@ -216,7 +214,6 @@ namespace TouitsuProg
 
                 W6001Tokuisaki frm = new W6001Tokuisaki();
                 ListView outputlist = OutputListView;
-                ListView savelist = SaveListView;
 
                 //編集の値が空の状態で表示させる
                 frm.GroupKubunTextBox.Text = "";
@@ -295,7 +292,6 @@ namespace TouitsuProg
                 W6002Shohin frm = new W6002Shohin();
                 //編集対象のリスト
                 ListView outputlist = OutputListView;
-                ListView savelist = SaveListView;
 
                 //編集の値が空の状態で表示させる
                 frm.GroupKubunTextBox.Text = "";
@@ -446,10 +442,10 @@ namespace TouitsuProg
             int gyoukazu2 = 0; //行数チェック用
             string kazu = "";
 
-            int iMiseigoGenkakingakuGoukei = 0;
-            int iMiseigoBaikakingakuGoukei = 0;
-            decimal iMiseigoSuryoGoukei = 0;
-            decimal iMiseigoSuryo = 0;
+            int iTeiseigoGenkakingakuGoukei = 0;
+            int iTeiseigoBaikakingakuGoukei = 0;
+            decimal iTeiseigoSuryoGoukei = 0;
+            decimal iTeiseigoSuryo = 0;
 
             int iGenkakingakuGoukei = 0;
             int iBaikakingakuGoukei = 0;
@@ -468,13 +464,12 @@ namespace TouitsuProg
                 iBaikakingakuGoukei = int.Parse(screenrecords[0].BaikakingakuGoukei);
             if (screenrecords[0].SuryoGoukei.Trim().Length != 0)
                 iSuryoGoukei = decimal.Parse(screenrecords[0].SuryoGoukei);
-            // The iMiseigo totals are read from the Teiseigo fields.
             if (screenrecords[0].TeiseigoGenkakingakuGoukei.Trim().Length != 0)
-                iMiseigoGenkakingakuGoukei = int.Parse(screenrecords[0].TeiseigoGenkakingakuGoukei);
+                iTeiseigoGenkakingakuGoukei = int.Parse(screenrecords[0].TeiseigoGenkakingakuGoukei);
             if (screenrecords[0].TeiseigoBaikakingakuGoukei.Trim().Length != 0)
-                iMiseigoBaikakingakuGoukei = int.Parse(screenrecords[0].TeiseigoBaikakingakuGoukei);
+                iTeiseigoBaikakingakuGoukei = int.Parse(screenrecords[0].TeiseigoBaikakingakuGoukei);
             if (screenrecords[0].TeiseigoSuryoGoukei.Trim().Length != 0)
-                iMiseigoSuryoGoukei = decimal.Parse(screenrecords[0].TeiseigoSuryoGoukei);
+                iTeiseigoSuryoGoukei = decimal.Parse(screenrecords[0].TeiseigoSuryoGoukei);
 
             string tyuumon = screenrecords[0].DenpyoKanriNo;
             string CheckTyuumon = screenrecords[0].DenpyoKanriNo;
@@ -493,13 +488,13 @@ namespace TouitsuProg
                     // are used. Otherwise the cost and sales sums are compared with the corrected
                     // totals, and the corrected quantity sum with the corrected quantity total.
                     // Quantities are summed and compared as decimals, so 0.1 + 0.2 equals a total of 0.3.
-                    if ((iMiseigoSuryo == 0 && (iGenkakingaku != iGenkakingakuGoukei || iBaikakingaku != iBaikakingakuGoukei || iSuryo != iSuryoGoukei))
-                        || (iMiseigoSuryo != 0 && (iGenkakingaku != iMiseigoGenkakingakuGoukei || iBaikakingaku != iMiseigoBaikakingakuGoukei || iMiseigoSuryo != iMiseigoSuryoGoukei)))
+                    if ((iTeiseigoSuryo == 0 && (iGenkakingaku != iGenkakingakuGoukei || iBaikakingaku != iBaikakingakuGoukei || iSuryo != iSuryoGoukei))
+                        || (iTeiseigoSuryo != 0 && (iGenkakingaku != iTeiseigoGenkakingakuGoukei || iBaikakingaku != iTeiseigoBaikakingakuGoukei || iTeiseigoSuryo != iTeiseigoSuryoGoukei)))
                     {
                         kazu = kazu + " " + gyoukazu.ToString();
                     }
                     gyoukazu2 = 0;
-                    iMiseigoSuryo = 0;
+                    iTeiseigoSuryo = 0;
 
                     iGenkakingaku = 0;
                     iBaikakingaku = 0;
@@ -507,9 +502,9 @@ namespace TouitsuProg
 
                     // Totals are zeroed before being read, so a blank field on the new group's
                     // first record counts as zero instead of keeping the previous group's value.
-                    iMiseigoGenkakingakuGoukei = 0;
-                    iMiseigoBaikakingakuGoukei = 0;
-                    iMiseigoSuryoGoukei = 0;
+                    iTeiseigoGenkakingakuGoukei = 0;
+                    iTeiseigoBaikakingakuGoukei = 0;
+                    iTeiseigoSuryoGoukei = 0;
                     iGenkakingakuGoukei = 0;
                     iBaikakingakuGoukei = 0;
                     iSuryoGoukei = 0;
@@ -522,11 +517,11 @@ namespace TouitsuProg
                         iSuryoGoukei = decimal.Parse(screenrecords[i].SuryoGoukei);
 
                     if (screenrecords[i].TeiseigoGenkakingakuGoukei.Trim().Length != 0)
-                        iMiseigoGenkakingakuGoukei = int.Parse(screenrecords[i].TeiseigoGenkakingakuGoukei);
+                        iTeiseigoGenkakingakuGoukei = int.Parse(screenrecords[i].TeiseigoGenkakingakuGoukei);
                     if (screenrecords[i].TeiseigoBaikakingakuGoukei.Trim().Length != 0)
-                        iMiseigoBaikakingakuGoukei = int.Parse(screenrecords[i].TeiseigoBaikakingakuGoukei);
+                        iTeiseigoBaikakingakuGoukei = int.Parse(screenrecords[i].TeiseigoBaikakingakuGoukei);
                     if (screenrecords[i].TeiseigoSuryoGoukei.Trim().Length != 0)
-                        iMiseigoSuryoGoukei = decimal.Parse(screenrecords[i].TeiseigoSuryoGoukei);
+                        iTeiseigoSuryoGoukei = decimal.Parse(screenrecords[i].TeiseigoSuryoGoukei);
                     // gyoukazu numbered the group just checked and from here numbers the group
                     // starting at record i.
                     gyoukazu++;
@@ -536,14 +531,14 @@ namespace TouitsuProg
                 if (screenrecords[i].Genkakingaku.Trim().Length != 0) iGenkakingaku = iGenkakingaku + int.Parse(screenrecords[i].Genkakingaku);
                 if (screenrecords[i].BikoBaikakingaku.Trim().Length != 0) iBaikakingaku = iBaikakingaku + int.Parse(screenrecords[i].BikoBaikakingaku);
                 if (screenrecords[i].Suryo.Trim().Length != 0) iSuryo = iSuryo + decimal.Parse(screenrecords[i].Suryo);
-                if (screenrecords[i].TeiseigoSuryo.Trim().Length != 0) iMiseigoSuryo = iMiseigoSuryo + decimal.Parse(screenrecords[i].TeiseigoSuryo);
+                if (screenrecords[i].TeiseigoSuryo.Trim().Length != 0) iTeiseigoSuryo = iTeiseigoSuryo + decimal.Parse(screenrecords[i].TeiseigoSuryo);
                 gyoukazu2++;
 
             }
             // The loop checks a group only when the next one starts, so the last group is checked
             // here. With arraynumber 0, the zero sums are compared with record 0's totals.
-            if ((iMiseigoSuryo == 0 && (iGenkakingaku != iGenkakingakuGoukei || iBaikakingaku != iBaikakingakuGoukei || iSuryo != iSuryoGoukei))
-                || (iMiseigoSuryo != 0 && (iGenkakingaku != iMiseigoGenkakingakuGoukei || iBaikakingaku != iMiseigoBaikakingakuGoukei || iMiseigoSuryo != iMiseigoSuryoGoukei)))
+            if ((iTeiseigoSuryo == 0 && (iGenkakingaku != iGenkakingakuGoukei || iBaikakingaku != iBaikakingakuGoukei || iSuryo != iSuryoGoukei))
+                || (iTeiseigoSuryo != 0 && (iGenkakingaku != iTeiseigoGenkakingakuGoukei || iBaikakingaku != iTeiseigoBaikakingakuGoukei || iTeiseigoSuryo != iTeiseigoSuryoGoukei)))
             {
                 kazu = kazu + " " + gyoukazu.ToString();
             }
