@@ -584,10 +584,10 @@ namespace TouitsuProg
 							// added after the last field. For example, "12.5" gives "12" here and
 							// "5" at the end, and "12" gives "12" with an empty fraction. Text
 							// with two points, such as "1.2.3", keeps "1" and writes no fraction.
-							string[] lateset_str = SuryoGoukeiTextBox.Text.Split('.');
+							string[] suryoGoukeiParts = SuryoGoukeiTextBox.Text.Split('.');
 							if (kubun == "PRINT")
 							{
-								sw.Write(lateset_str[0]);
+								sw.Write(suryoGoukeiParts[0]);
 							}
 							else
 							{ 
@@ -595,10 +595,10 @@ namespace TouitsuProg
 							}
 							sw.Write( ',' );
 
-							string[] lateset_str_2 = TeiseigoSuryoGoukeiTextBox.Text.Split('.');
+							string[] teiseigoSuryoGoukeiParts = TeiseigoSuryoGoukeiTextBox.Text.Split('.');
 							if (kubun == "PRINT")
 							{
-								sw.Write(lateset_str_2[0]);
+								sw.Write(teiseigoSuryoGoukeiParts[0]);
 							}
 							else 
 							{
@@ -651,10 +651,10 @@ namespace TouitsuProg
 							sw.Write( ChumonMeisais[index].TaniTextBox.Text );
 							sw.Write( ',' );
 						
-							string[] latest_str_3 = ChumonMeisais[index].SuryoTextBox.Text.Split('.');
+							string[] suryoParts = ChumonMeisais[index].SuryoTextBox.Text.Split('.');
 							if (kubun == "PRINT")
 							{
-								sw.Write( latest_str_3[0] );
+								sw.Write( suryoParts[0] );
 							}
 							else
 							{
@@ -662,10 +662,10 @@ namespace TouitsuProg
 							}
 							sw.Write( ',' );
 						
-							string[] latest_str_4 = ChumonMeisais[index].TeiseigoSuryoTextBox.Text.Split('.');
+							string[] teiseigoSuryoParts = ChumonMeisais[index].TeiseigoSuryoTextBox.Text.Split('.');
 							if (kubun == "PRINT")
 							{
-								sw.Write( latest_str_4[0] );
+								sw.Write( teiseigoSuryoParts[0] );
 							}
 							else
 							{
@@ -679,10 +679,10 @@ namespace TouitsuProg
 							sw.Write( ChumonMeisais[index].KubunTextBox.Text );
 							sw.Write( ',' );
 						
-							string[] latest_str_5 = ChumonMeisais[index].GentankaTextBox.Text.Split('.');
+							string[] gentankaParts = ChumonMeisais[index].GentankaTextBox.Text.Split('.');
 							if (kubun == "PRINT")
 							{
-								sw.Write( latest_str_5[0] );
+								sw.Write( gentankaParts[0] );
 							}
 							else
 							{
@@ -703,9 +703,9 @@ namespace TouitsuProg
 							{ 
 								// 数量の小数部分
 								sw.Write( ',');
-								if (lateset_str.Length == 2)
+								if (suryoGoukeiParts.Length == 2)
 								{
-									sw.Write(lateset_str[1]);
+									sw.Write(suryoGoukeiParts[1]);
 								}
 								else
 								{
@@ -714,9 +714,9 @@ namespace TouitsuProg
 
 								// 訂正数の小数部分
 								sw.Write( ',');
-								if (lateset_str_2.Length == 2)
+								if (teiseigoSuryoGoukeiParts.Length == 2)
 								{
-									sw.Write( lateset_str_2[1]);
+									sw.Write( teiseigoSuryoGoukeiParts[1]);
 								}
 								else
 								{
@@ -725,9 +725,9 @@ namespace TouitsuProg
 
 								// 明細数量の小数部分
 								sw.Write( ',');
-								if (latest_str_3.Length == 2)
+								if (suryoParts.Length == 2)
 								{
-									sw.Write( latest_str_3[1]);
+									sw.Write( suryoParts[1]);
 								}
 								else
 								{
@@ -737,9 +737,9 @@ namespace TouitsuProg
 								
 								// 明細訂正数の小数部分
 								sw.Write( ',');
-								if (latest_str_4.Length == 2)
+								if (teiseigoSuryoParts.Length == 2)
 								{
-									sw.Write( latest_str_4[1]);
+									sw.Write( teiseigoSuryoParts[1]);
 								}
 								else
 								{
@@ -748,9 +748,9 @@ namespace TouitsuProg
 								
 								// 明細原単価の小数部分
 								sw.Write( ',');
-								if (latest_str_5.Length == 2)
+								if (gentankaParts.Length == 2)
 								{
-									sw.Write( latest_str_5[1]);
+									sw.Write( gentankaParts[1]);
 								}
 								else
 								{
@@ -863,20 +863,20 @@ namespace TouitsuProg
 				sw.Write( screenrecords[index].H1                + ",");
 				sw.Write( screenrecords[index].L1                + ",");
 
-				string[] lateset_str = screenrecords[index].SuryoGoukei.Split('.');
+				string[] suryoGoukeiParts = screenrecords[index].SuryoGoukei.Split('.');
 				if (kubun == "PRINT")
 				{
-					sw.Write( lateset_str[0] + "," );
+					sw.Write( suryoGoukeiParts[0] + "," );
 				}
 				else
 				{ 
 					sw.Write( screenrecords[index].SuryoGoukei       + ",");
 				}
 
-				string[] lateset_str2 = screenrecords[index].TeiseigoSuryoGoukei.Split('.');
+				string[] teiseigoSuryoGoukeiParts = screenrecords[index].TeiseigoSuryoGoukei.Split('.');
 				if (kubun == "PRINT")
 				{
-					sw.Write( lateset_str2[0] + "," );
+					sw.Write( teiseigoSuryoGoukeiParts[0] + "," );
 				}
 				else 
 				{
@@ -898,19 +898,19 @@ namespace TouitsuProg
 				sw.Write( screenrecords[index].Case              + ",");
 				sw.Write( screenrecords[index].Tani              + ",");
 
-				string[] lateset_str_3 = screenrecords[index].Suryo.Split('.');
+				string[] suryoParts = screenrecords[index].Suryo.Split('.');
 				if (kubun == "PRINT")
 				{
-					sw.Write( lateset_str_3[0] + "," );
+					sw.Write( suryoParts[0] + "," );
 				}
 				else
 				{
 					sw.Write( screenrecords[index].Suryo             + ",");
 				}
-				string[] lateset_str_4 = screenrecords[index].TeiseigoSuryo.Split('.');
+				string[] teiseigoSuryoParts = screenrecords[index].TeiseigoSuryo.Split('.');
 				if (kubun == "PRINT")
 				{
-					sw.Write( lateset_str_4[0] + "," );
+					sw.Write( teiseigoSuryoParts[0] + "," );
 				}
 				else
 				{
@@ -920,10 +920,10 @@ namespace TouitsuProg
 				sw.Write( screenrecords[index].Hikiai            + ",");
 				sw.Write( screenrecords[index].Kubun             + ",");
 
-				string[] lateset_str_5 = screenrecords[index].Gentanka.Split('.');
+				string[] gentankaParts = screenrecords[index].Gentanka.Split('.');
 				if (kubun == "PRINT")
 				{
-					sw.Write( lateset_str_5[0] + "," );
+					sw.Write( gentankaParts[0] + "," );
 				}
 				else
 				{
@@ -941,9 +941,9 @@ namespace TouitsuProg
 				if (kubun == "PRINT" )
 				{ 
 					// 数量の小数部分
-					if (lateset_str.Length == 2)
+					if (suryoGoukeiParts.Length == 2)
 					{
-						sw.Write( lateset_str[1] );
+						sw.Write( suryoGoukeiParts[1] );
 					}
 					else
 					{
@@ -952,9 +952,9 @@ namespace TouitsuProg
 					sw.Write( ',');			
 
 					// 訂正数量の小数部分
-					if (lateset_str2.Length == 2)
+					if (teiseigoSuryoGoukeiParts.Length == 2)
 					{
-						sw.Write( lateset_str2[1] );
+						sw.Write( teiseigoSuryoGoukeiParts[1] );
 					}
 					else
 					{
@@ -963,9 +963,9 @@ namespace TouitsuProg
 					sw.Write( ',');
 
 					// 明細数量の小数部分
-					if (lateset_str_3.Length == 2)
+					if (suryoParts.Length == 2)
 					{
-						sw.Write( lateset_str_3[1] );
+						sw.Write( suryoParts[1] );
 					}
 					else
 					{
@@ -974,9 +974,9 @@ namespace TouitsuProg
 					sw.Write( ',');
 					
 					// 明細訂正数量の小数部分
-					if (lateset_str_4.Length == 2)
+					if (teiseigoSuryoParts.Length == 2)
 					{
-						sw.Write( lateset_str_4[1] );
+						sw.Write( teiseigoSuryoParts[1] );
 					}
 					else
 					{
@@ -985,9 +985,9 @@ namespace TouitsuProg
 					sw.Write( ',');
 
 					// 明細原単価の小数部分
-					if (lateset_str_5.Length == 2)
+					if (gentankaParts.Length == 2)
 					{
-						sw.Write( lateset_str_5[1] );
+						sw.Write( gentankaParts[1] );
 					}
 					else
 					{
