@@ -101,13 +101,12 @@ namespace TouitsuProg
 			this.ChumonMeisais[0].BikoBaikakingakuTextBox.TextChanged += new EventHandler(this.AutomaticCalculation);
 			this.ChumonMeisais[0].ClearButton.Click += new EventHandler(this.ClearButtonClicked);
 			this.ChumonMeisais[0].SentakuButton.Click += new EventHandler(this.sentaku);
-			int num = this.ShohinGyoShift;
-			int num2 = num;
+			int shift = this.ShohinGyoShift;
 			for (int i = 1; i < this.ShohinGyo; i++)
 			{
 				this.ChumonMeisais[i] = new W5101ChumonMeisai(i);
 				// Row i sits ShohinGyoShift × i pixels below row 0, so row 3 is 84 pixels lower.
-				this.ChumonMeisais[i].Location = new Point(this.ChumonMeisai.Location.X, this.ChumonMeisai.Location.Y + num2);
+				this.ChumonMeisais[i].Location = new Point(this.ChumonMeisai.Location.X, this.ChumonMeisai.Location.Y + shift);
 				this.tabPage1.Controls.Add(this.ChumonMeisais[i]);
 				this.ChumonMeisais[i].setchumon(this);
 				// Consecutive tab indexes make Tab, and Enter through EnterKeyDown, walk the rows
@@ -121,7 +120,7 @@ namespace TouitsuProg
 				this.ChumonMeisais[i].BikoBaikakingakuTextBox.TextChanged += new EventHandler(this.AutomaticCalculation);
 				this.ChumonMeisais[i].ClearButton.Click += new EventHandler(this.ClearButtonClicked);
 				this.ChumonMeisais[i].SentakuButton.Click += new EventHandler(this.sentaku);
-				num2 += num;
+				shift += this.ShohinGyoShift;
 			}
 			// Only tab-stop controls get the Enter handler, so Enter moves on exactly as Tab
 			// would.
@@ -152,8 +151,7 @@ namespace TouitsuProg
 			if (this.MasterYesRadioButton.Checked)
 			{
 				this.HeaderAutoRadioButton.Checked = true;
-				StreamWriter streamWriter = null;
-				streamWriter = new StreamWriter(TouitsuProg.BaseForm.dataDir + "\\" + TouitsuProg.BaseForm.HEADER_ICHIRAN_FILE, false, Encoding.Default);
+				StreamWriter streamWriter = new StreamWriter(TouitsuProg.BaseForm.dataDir + "\\" + TouitsuProg.BaseForm.HEADER_ICHIRAN_FILE, false, Encoding.Default);
 				streamWriter.WriteLine(TouitsuProg.BaseForm.head);
 				for (int i = 0; i < this.SaveListView.Items.Count; i++)
 					streamWriter.WriteLine(this.SaveListView.Items[i].SubItems[0].Text);
@@ -172,31 +170,30 @@ namespace TouitsuProg
 		{
 			W1003Ichiran w1003Ichiran = new W1003Ichiran();
 			w1003Ichiran.Tag = "M," + TouitsuProg.BaseForm.dataDir + "\\" + TouitsuProg.BaseForm.MEISAI_ICHIRAN_FILE;
-			string text = "";
 			w1003Ichiran.ShowDialog();
-			text = (string) w1003Ichiran.Tag;
+			string line = (string) w1003Ichiran.Tag;
 			// A null or empty Tag means nothing was chosen; the row is left untouched.
-			if (text == null || text.Length == 0)
+			if (line == null || line.Length == 0)
 				return;
 			// Tag carries "M,<list path>" into the dialog and the chosen CSV line back out. Field
 			// 0 is skipped and fields 1–13 fill the row, so a line with fewer than 14 fields
 			// throws here.
-			string[] array = text.Split(new char[] {
+			string[] cols = line.Split(new char[] {
 				','
 			});
-			((Button) sender).Parent.Controls["ShohinNameTextBox"].Text = array[1];
-			((Button) sender).Parent.Controls["ShohinCodeTextBox"].Text = array[2];
-			((Button) sender).Parent.Controls["IrisuTextBox"].Text = array[3];
-			((Button) sender).Parent.Controls["CaseTextBox"].Text = array[4];
-			((Button) sender).Parent.Controls["TaniTextBox"].Text = array[5];
-			((Button) sender).Parent.Controls["SuryoTextBox"].Text = array[6];
-			((Button) sender).Parent.Controls["TeiseigoSuryoTextBox"].Text = array[7];
-			((Button) sender).Parent.Controls["HikiaiTextBox"].Text = array[8];
-			((Button) sender).Parent.Controls["KubunTextBox"].Text = array[9];
-			((Button) sender).Parent.Controls["GentankaTextBox"].Text = array[10];
-			((Button) sender).Parent.Controls["GenkakingakuTextBox"].Text = array[11];
-			((Button) sender).Parent.Controls["UritankaTextBox"].Text = array[12];
-			((Button) sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = array[13];
+			((Button) sender).Parent.Controls["ShohinNameTextBox"].Text = cols[1];
+			((Button) sender).Parent.Controls["ShohinCodeTextBox"].Text = cols[2];
+			((Button) sender).Parent.Controls["IrisuTextBox"].Text = cols[3];
+			((Button) sender).Parent.Controls["CaseTextBox"].Text = cols[4];
+			((Button) sender).Parent.Controls["TaniTextBox"].Text = cols[5];
+			((Button) sender).Parent.Controls["SuryoTextBox"].Text = cols[6];
+			((Button) sender).Parent.Controls["TeiseigoSuryoTextBox"].Text = cols[7];
+			((Button) sender).Parent.Controls["HikiaiTextBox"].Text = cols[8];
+			((Button) sender).Parent.Controls["KubunTextBox"].Text = cols[9];
+			((Button) sender).Parent.Controls["GentankaTextBox"].Text = cols[10];
+			((Button) sender).Parent.Controls["GenkakingakuTextBox"].Text = cols[11];
+			((Button) sender).Parent.Controls["UritankaTextBox"].Text = cols[12];
+			((Button) sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = cols[13];
 			((Button) sender).Parent.Controls["SuryoTextBox"].Focus();
 		}
 		private void ClearButtonClicked(object sender, EventArgs e)
@@ -223,34 +220,32 @@ namespace TouitsuProg
 		/// </summary>
 		private bool checkValueLimit(int typ, string koumoku, double value)
 		{
-			string typ2;
 			if (typ == 6)
 			{
-				typ2 = koumoku;
-				if (typ2 != null)
+				if (koumoku != null)
 				{
-					if (typ2 == "単価")
+					if (koumoku == "単価")
 					{
 						if (value > 100000000.0 || value <= -100000000.0)
 							return false;
 					}
 					else
 					{
-						if (typ2 == "数量")
+						if (koumoku == "数量")
 						{
 							if (value > 1000000.0 || value <= -1000000.0)
 								return false;
 						}
 						else
 						{
-							if (typ2 == "金額")
+							if (koumoku == "金額")
 							{
 								if (value > 1000000000.0 || value <= -1000000000.0)
 									return false;
 							}
 							else
 							{
-								if (typ2 == "合計")
+								if (koumoku == "合計")
 								{
 									if (value > 1000000000.0 || value <= -1000000000.0)
 										return false;
@@ -262,31 +257,30 @@ namespace TouitsuProg
 			}
 			if (typ == 0 || typ == 2 || typ == 3)
 			{
-				typ2 = koumoku;
-				if (typ2 != null)
+				if (koumoku != null)
 				{
-					if (typ2 == "単価")
+					if (koumoku == "単価")
 					{
 						if (value > 1000000.0 || value <= -1000000.0)
 							return false;
 					}
 					else
 					{
-						if (typ2 == "数量")
+						if (koumoku == "数量")
 						{
 							if (value > 100000.0 || value <= -100000.0)
 								return false;
 						}
 						else
 						{
-							if (typ2 == "金額")
+							if (koumoku == "金額")
 							{
 								if (value > 1000000000.0 || value <= -1000000000.0)
 									return false;
 							}
 							else
 							{
-								if (typ2 == "合計")
+								if (koumoku == "合計")
 								{
 									if (value > 1000000000.0 || value <= -1000000000.0)
 										return false;
@@ -298,31 +292,30 @@ namespace TouitsuProg
 			}
 			if (typ == 4)
 			{
-				typ2 = koumoku;
-				if (typ2 != null)
+				if (koumoku != null)
 				{
-					if (typ2 == "単価")
+					if (koumoku == "単価")
 					{
 						if (value > 10000000.0 || value <= -10000000.0)
 							return false;
 					}
 					else
 					{
-						if (typ2 == "数量")
+						if (koumoku == "数量")
 						{
 							if (value > 100000.0 || value <= -100000.0)
 								return false;
 						}
 						else
 						{
-							if (typ2 == "金額")
+							if (koumoku == "金額")
 							{
 								if (value > 1000000000.0 || value <= -1000000000.0)
 									return false;
 							}
 							else
 							{
-								if (typ2 == "合計")
+								if (koumoku == "合計")
 								{
 									if (value > 1000000000.0 || value <= -1000000000.0)
 										return false;
@@ -334,31 +327,30 @@ namespace TouitsuProg
 			}
 			if (typ == 5)
 			{
-				typ2 = koumoku;
-				if (typ2 != null)
+				if (koumoku != null)
 				{
-					if (typ2 == "単価")
+					if (koumoku == "単価")
 					{
 						if (value > 10000000.0 || value <= -10000000.0)
 							return false;
 					}
 					else
 					{
-						if (typ2 == "数量")
+						if (koumoku == "数量")
 						{
 							if (value > 100000.0 || value <= -100000.0)
 								return false;
 						}
 						else
 						{
-							if (typ2 == "金額")
+							if (koumoku == "金額")
 							{
 								if (value > 10000000.0 || value <= -10000000.0)
 									return false;
 							}
 							else
 							{
-								if (typ2 == "合計")
+								if (koumoku == "合計")
 								{
 									if (value > 100000000.0 || value <= -100000000.0)
 										return false;
@@ -425,16 +417,16 @@ namespace TouitsuProg
 								}
 								else
 								{
-									string text = "";
-									double num = 0.0;
+									string tanka = "";
+									double kingaku = 0.0;
 									if (((TextBox)sender).Parent.Controls["GentankaTextBox"].Text == "")
 									{
 										((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = "";
 									}
 									else
 									{
-										text = ((TextBox)sender).Parent.Controls["GentankaTextBox"].Text;
-										if (!this.isNumeric(text))
+										tanka = ((TextBox)sender).Parent.Controls["GentankaTextBox"].Text;
+										if (!this.isNumeric(tanka))
 										{
 											MessageBox.Show("単価が数字でありません。");
 											// A failure on the cost side returns before the
@@ -442,40 +434,40 @@ namespace TouitsuProg
 											// previous value.
 											return;
 										}
-										if (!this.checkValueLimit(this.denpyotype, "単価", double.Parse(text)))
+										if (!this.checkValueLimit(this.denpyotype, "単価", double.Parse(tanka)))
 										{
 											MessageBox.Show("単価の値が許容範囲外です。自動計算を中止します。");
 											return;
 										}
-										num = double.Parse(text) * double.Parse(suryo);
-										if (!this.checkValueLimit(this.denpyotype, "金額", num))
+										kingaku = double.Parse(tanka) * double.Parse(suryo);
+										if (!this.checkValueLimit(this.denpyotype, "金額", kingaku))
 										{
 											MessageBox.Show("金額の値が許容範囲外です。自動計算を中止します。");
 											return;
 										}
-										double num2 = 0.0;
+										double marumeKingaku = 0.0;
 										// Rounding to 8 places first strips binary noise before
 										// floor or ceiling. With mode "1", 1.15 × 100 gives
 										// 114.99999999999999 and would floor to 114; after this
 										// step it floors to 115.
-										num = Math.Round(num, 8, MidpointRounding.AwayFromZero);
+										kingaku = Math.Round(kingaku, 8, MidpointRounding.AwayFromZero);
 										// Mode "1" floors, "2" takes the ceiling and "3" rounds
 										// half away from zero. For 12.5 that gives 12, 13 and 13;
 										// for -12.5 it gives -13, -12 and -13. Any other setting
-										// leaves num2 at 0, so the amount shows "0".
+										// leaves marumeKingaku at 0, so the amount shows "0".
 										switch (TouitsuProg.BaseForm.round)
 										{
 											case "1":
-												num2 = Math.Floor(num);
+												marumeKingaku = Math.Floor(kingaku);
 												break;
 											case "2":
-												num2 = Math.Ceiling(num);
+												marumeKingaku = Math.Ceiling(kingaku);
 												break;
 											case "3":
-												num2 = Math.Round(num, 0, MidpointRounding.AwayFromZero);
+												marumeKingaku = Math.Round(kingaku, 0, MidpointRounding.AwayFromZero);
 												break;
 										}
-										((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = num2.ToString();
+										((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = marumeKingaku.ToString();
 									}
 									if (((TextBox)sender).Parent.Controls["UritankaTextBox"].Text == "")
 									{
@@ -483,41 +475,41 @@ namespace TouitsuProg
 									}
 									else
 									{
-										text = ((TextBox)sender).Parent.Controls["UritankaTextBox"].Text;
-										if (!this.isNumeric(text))
+										tanka = ((TextBox)sender).Parent.Controls["UritankaTextBox"].Text;
+										if (!this.isNumeric(tanka))
 										{
 											MessageBox.Show("単価が数字でありません。");
 										}
 										else
 										{
-											if (!this.checkValueLimit(this.denpyotype, "単価", double.Parse(text)))
+											if (!this.checkValueLimit(this.denpyotype, "単価", double.Parse(tanka)))
 											{
 												MessageBox.Show("単価の値が許容範囲外です。自動計算を中止します。");
 											}
 											else
 											{
-												num = double.Parse(text) * double.Parse(suryo);
-												if (!this.checkValueLimit(this.denpyotype, "金額", num))
+												kingaku = double.Parse(tanka) * double.Parse(suryo);
+												if (!this.checkValueLimit(this.denpyotype, "金額", kingaku))
 												{
 													MessageBox.Show("金額の値が許容範囲外です。自動計算を中止します。");
 												}
 												else
 												{
-													double num2 = 0.0;
-													num = Math.Round(num, 8, MidpointRounding.AwayFromZero);
+													double marumeKingaku = 0.0;
+													kingaku = Math.Round(kingaku, 8, MidpointRounding.AwayFromZero);
 													switch (TouitsuProg.BaseForm.round)
 													{
 														case "1":
-															num2 = Math.Floor(num);
+															marumeKingaku = Math.Floor(kingaku);
 															break;
 														case "2":
-															num2 = Math.Ceiling(num);
+															marumeKingaku = Math.Ceiling(kingaku);
 															break;
 														case "3":
-															num2 = Math.Round(num, 0, MidpointRounding.AwayFromZero);
+															marumeKingaku = Math.Round(kingaku, 0, MidpointRounding.AwayFromZero);
 															break;
 													}
-													((TextBox)sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = num2.ToString();
+													((TextBox)sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = marumeKingaku.ToString();
 												}
 											}
 										}
@@ -552,13 +544,13 @@ namespace TouitsuProg
 			saveFileDialog.Filter = "CSV (カンマ区切り) (*.csv)|*.csv";
 			saveFileDialog.Title = "ファイルを保存";
 			// The default file name joins the company name, the store name and a timestamp.
-			string str = DateTime.Now.ToString("yyyyMMddHHmmss");
+			string timestamp = DateTime.Now.ToString("yyyyMMddHHmmss");
 			string fileName = string.Concat(new string[] {
 				TouitsuProg.BaseForm.dataDir,
 				"\\",
 				this.ShameiTextBox.Text,
 				this.TenmeiTextBox.Text,
-				str,
+				timestamp,
 				".csv"
 			});
 			saveFileDialog.FileName = fileName;
@@ -671,8 +663,8 @@ namespace TouitsuProg
 				this.setArrayDataToScreen(this.intCurrentArrayNo);
 				// Rows are paged ShohinGyo at a time, so array index 12 shows as page 12 / 5 + 1 =
 				// 3.
-				int value = this.intCurrentArrayNo / this.ShohinGyo + 1;
-				this.PageNumberTextBox.Text = value.ToString();
+				int pageNo = this.intCurrentArrayNo / this.ShohinGyo + 1;
+				this.PageNumberTextBox.Text = pageNo.ToString();
 				this.Cursor = Cursors.Default;
 			}
 			else if (openFileDialog.FileName == "")
@@ -689,18 +681,18 @@ namespace TouitsuProg
 		private void masterchikuseki(string chikuseki, string adddata)
 		{
 			StreamReader streamReader = new StreamReader(adddata, Encoding.Default);
-			string text = "";
+			string line = "";
 
 			if (!File.Exists(chikuseki))
 			{
 				File.AppendAllText(chikuseki, TouitsuProg.BaseForm.head + Environment.NewLine, Encoding.Default);
 			}
 			
-			text = streamReader.ReadLine();
-			while (text != "" && text != null)
+			line = streamReader.ReadLine();
+			while (line != "" && line != null)
 			{
-				File.AppendAllText(chikuseki, text + Environment.NewLine, Encoding.Default);
-				text = streamReader.ReadLine();
+				File.AppendAllText(chikuseki, line + Environment.NewLine, Encoding.Default);
+				line = streamReader.ReadLine();
 
 			}
 			streamReader.Close();
@@ -755,19 +747,19 @@ namespace TouitsuProg
 				return;
 			}
 			this.RunMode = "BATCH";
-			string text = args[2];
-			if (!File.Exists(text))
+			string dataFile = args[2];
+			if (!File.Exists(dataFile))
 			{
-				MessageBox.Show("データファイルが存在しません。。データ：" + text);
+				MessageBox.Show("データファイルが存在しません。。データ：" + dataFile);
 				return;
 			}
 			this.AllClear();
 			this.Cursor = Cursors.WaitCursor;
 			this.MoveToPrevButton.Visible = false;
-			this.readFileDataToArray(text);
+			this.readFileDataToArray(dataFile);
 			this.setArrayDataToScreen(this.intCurrentArrayNo);
-			int value = this.intCurrentArrayNo / this.ShohinGyo + 1;
-			this.PageNumberTextBox.Text = value.ToString();
+			int pageNo = this.intCurrentArrayNo / this.ShohinGyo + 1;
+			this.PageNumberTextBox.Text = pageNo.ToString();
 			this.Cursor = Cursors.Default;
 			// Action "1" only loads the file and sets the sheet style. "2" prints minimized, and
 			// "3" does the same with printfunction set to 1. Sheet style "1" selects single sheets
